@@ -1,0 +1,78 @@
+using System;
+using System.Xml.Serialization;
+using Opc.Ua;
+using Advosol.EasyUA;
+
+namespace OpcUtil
+{
+	/// <summary>
+	/// Summary description for DataItemComboBox.
+	/// </summary>
+	[Serializable]
+	public class DataItemComboBox : DataItemGeneric
+	{
+		#region -Member Variable(s)-------------------------------------------------------
+		private int itemValue;
+		#endregion
+
+		#region -Class Event(s)-----------------------------------------------------------
+		// bubble events for value on change events
+		public event EventHandler ValueChanged;
+		#endregion
+
+		#region -Handler(s)---------------------------------------------------------------
+		protected void OnValueChanged(object sender, EventArgs e)
+		{
+			if( ValueChanged != null)
+				ValueChanged(this, new EventArgs());
+		}
+		#endregion
+
+		#region -Propert(ies)-------------------------------------------------------------
+		/// <summary>
+		/// Sets or gets current value in generic dataItemComboBox type
+		/// </summary>
+		public virtual int Value
+		{
+			get
+			{
+				return itemValue;
+			}
+			set 
+			{
+				itemValue = value;
+			}
+		}
+		#endregion
+
+		#region -Methods Override(s)------------------------------------------------
+		/// <summary>
+		/// Clean up: there is nothing to do in this base class but we need to implement as
+		/// a derived class may actually need to perform some clean up
+		/// </summary>
+		public override void Disconnect() {}
+		/// <summary>
+		/// Copies all of the properties (type, config settings, variable address, 
+		/// current value, etc.) from one dataItemSwitch to another
+		/// </summary>
+		/// <param name="dataItemComboBox">The generic dataItemComboBox to change values 
+		/// to match</param>
+		public override void CopyAllTo(DataItemGeneric dataItemComboBox)
+		{
+			((DataItemComboBox)dataItemComboBox).Value = this.Value;
+		}
+
+		/// <summary>
+		/// Copies just the values (timing and current) from one dataItemSwitch to 
+		/// another
+		/// </summary>
+		/// <param name="dataItemComboBox">The generic dataItemComboBox to change values to 
+		/// match</param>
+		public override void CopyValueTo(DataItemGeneric dataItemComboBox)
+		{
+			((DataItemComboBox)dataItemComboBox).Value = this.Value;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,9 @@
+namespace RaltaLia.GarmeTec.PrivoTia
+{
+    public class NAMESPACE
+    {
+        public NAMESPACE()
+        {
+        }
+    }
+}

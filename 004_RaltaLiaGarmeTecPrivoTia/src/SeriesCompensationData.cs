@@ -1,0 +1,46 @@
+using System;
+using RaltaLia.Acq;
+
+namespace RaltaLia.GarmeTec.PrivoTia
+{
+    [Serializable]
+    public class SeriesCompensationData : MeteringData
+    {
+        private const double PL_E_FACT = 1.732;
+        private const double PL_P_FACT = 3.0;
+
+        public SeriesCompensationData() : base()
+        {
+            mData = new byte[NB_BYTES];
+            mDataType = LVAcqDataType.DATA_TYPE_SERIES_COMPENSATION;
+        }
+        public SeriesCompensationData(float[] data)
+            : base(data)
+        { }
+
+        public override double CalculPower(int function, int mode, int units, int meterIndex, bool refresh, float period)
+        {
+          return base.CalculPower(function, mode, units, meterIndex, refresh, period) * PL_P_FACT / 1000000;
+        }
+
+        public override double CalculVoltage(int function, int mode)
+        {
+            return base.CalculVoltage(function, mode) * PL_E_FACT/1000;
+        }
+
+        public override double CalculPhaseShift(int function, int mode)
+        {
+            double result = 0;
+
+            LVSeriesCompensationCalcul obj = new LVSeriesCompensationCalcul(SamplingWindow);
+
+            if (function == 5)
+            {
+                result = obj.CalculPhase(E1, E3);
+            }
+            return result;
+        }
+
+
+    }
+}
