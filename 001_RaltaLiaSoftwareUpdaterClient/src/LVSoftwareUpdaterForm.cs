@@ -83,22 +83,22 @@ namespace RaltaLia.SoftwareUpdaterClient
 			// title, label and visible link stay as they are.
 			switch (serverResponse)
 			{
-				case AnswerId.NoUpdate:
+				case AnswerId.NoUpdateAvailable:
 					this.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.TitleNoUpdate;
 					labelUpdater.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.labelUpdaterNoUpdate;
 					linkLabelUpdater.Hide();
 					break;
-				case AnswerId.SoftwareNotFoundError:
+				case AnswerId.SoftwareNotFound:
 					this.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.TitleSoftwareNotFound;
 					labelUpdater.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.labelUpdaterSoftwareNotFound;
 					linkLabelUpdater.Hide();
 					break;
-				case AnswerId.InvalidVersionError:
+				case AnswerId.InvalidSoftwareVersion:
 					this.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.TitleInvalidVersion;
 					labelUpdater.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.labelUpdaterInvalidVersion;
 					linkLabelUpdater.Hide();
 					break;
-				case AnswerId.XmlFileNotFoundError:
+				case AnswerId.XmlFileUnavailable:
 					this.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.TitleXmlFileNotFound;
 					labelUpdater.Text = RaltaLia.SoftwareUpdaterClient.Resources.Translation.Strings.labelUpdaterXmlFileNotFound;
 					linkLabelUpdater.Hide();
