@@ -111,7 +111,7 @@ namespace RaltaLia.SoftwareUpdaterClient
             // A new client is made for each call, and it asks for JSON through the Accept header.
             HttpClient client = new HttpClient
             {
-                BaseAddress = new Uri("https://softwareupdater.example/SoftwareUpdater"),
+                BaseAddress = new Uri(Properties.Settings.Default.UpdateServerAddress),
                 DefaultRequestHeaders =
                 {
                     Accept =

@@ -12,5 +12,14 @@ namespace RaltaLia.SoftwareUpdaterClient.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://softwareupdater.example/SoftwareUpdater")]
+        public string UpdateServerAddress {
+            get {
+                return ((string)(this["UpdateServerAddress"]));
+            }
+        }
     }
 }
