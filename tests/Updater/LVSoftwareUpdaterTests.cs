@@ -59,7 +59,7 @@ namespace RaltaLia.Tests.Updater
 			while (shown == null && caller.IsAlive)
 			{
 				Thread.Sleep(100);
-				LVSoftwareUpdaterForm form = Application.OpenForms.OfType<LVSoftwareUpdaterForm>().FirstOrDefault(f => f.Visible);
+				LVSoftwareUpdaterForm form = Application.OpenForms.OfType<LVSoftwareUpdaterForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible);
 				if (form != null)
 					shown = (Shown)form.Invoke(new Func<Shown>(() =>
 					{
