@@ -1,7 +1,6 @@
 using System;
 using RaltaLia.Instruments;
 using RaltaLia.GarmeTec.PrivoTia;
-using OpcUtil.Tul;
 
 namespace OpcUtil.GarmeTec
 {
