@@ -43,7 +43,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// <returns>The result of the calculation.</returns>
         public double CalculEI(BraviBexGlobal.EIMode mode, float[] data)
         {
-            if (samplingWindow != BraviBexGlobal.SamplingWindow.Extended)
+            if (samplingWindow != BraviBexGlobal.SamplingWindow.WindowExtended)
             {
                 return CalculEINormal(mode, data);
             }
@@ -239,7 +239,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// <returns>The result of the calculation.</returns>
         public double CalculRXZ(BraviBexGlobal.RXZModel model, BraviBexGlobal.RXZMode mode, float[] dataE, float[] dataI)
         {
-            if (samplingWindow != BraviBexGlobal.SamplingWindow.Extended)
+            if (samplingWindow != BraviBexGlobal.SamplingWindow.WindowExtended)
             {
                 return CalculRXZNormal(model, mode, dataE, dataI);
             }
@@ -432,7 +432,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// <returns>The result of the calculation.</returns>
         public double CalculPhase(float[] data1, float[] data2)
         {
-            if (samplingWindow != BraviBexGlobal.SamplingWindow.Extended)
+            if (samplingWindow != BraviBexGlobal.SamplingWindow.WindowExtended)
             {
                 return CalculPhaseNormal(data1, data2);
             }
@@ -868,7 +868,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
             delta_phase = GetPhaseAccordingToConnection(phase_e, phase_i);
 
-            if (model == BraviBexGlobal.RXZModel.Serie)
+            if (model == BraviBexGlobal.RXZModel.Serial)
             {
                 switch (mode)
                 {
@@ -951,7 +951,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                 val_q = -val_q;
             }
 
-            if (model == BraviBexGlobal.RXZModel.Serie)
+            if (model == BraviBexGlobal.RXZModel.Serial)
             {
                 switch (mode)
                 {

@@ -16,19 +16,19 @@ namespace RaltaLia.GarmeTec.PrivoTia
         int refFreqType = 0;
         float refFreq = 0;
 
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e1 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e2 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e3 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e4 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e1 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e2 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e3 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor e4 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
 
         int ea = 0;
         int eb = 0;
         int ec = 0;
 
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i1 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i2 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i3 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
-        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i4 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.OFF;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i1 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i2 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i3 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
+        PrivoTia.BraviBexPhasor.OnOffEnumPhasor i4 = PrivoTia.BraviBexPhasor.OnOffEnumPhasor.Off;
         
         int ia = 0;
         int ib = 0;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using RaltaLia.Acq.DsoV2;
 using RaltaLia.Instruments;
 
 namespace RaltaLia.GarmeTec.PrivoTia

@@ -15,14 +15,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		protected const int NB_BYTES = 131080;
 		private const int NB_INDEX = 6;
 		private SamplingWindow samplingWindow;
-		private static int[] lastAcqTime = new int[BraviBexGlobal.NB_METER];
-		private static int[] initMDMTime = new int[BraviBexGlobal.NB_METER];
-		private static bool[] timeReset = new bool[BraviBexGlobal.NB_METER];
-		private static double[,] meterValue = new double[BraviBexGlobal.NB_METER, NB_INDEX];
-		private static double[] nbIter = new double[BraviBexGlobal.NB_METER];
-		private static double[] sumP = new double[BraviBexGlobal.NB_METER];
-		private static double[] sumQ = new double[BraviBexGlobal.NB_METER];
-		private static double[] sumS = new double[BraviBexGlobal.NB_METER];
+		private static int[] lastAcqTime = new int[BraviBexGlobal.NB_METERING_METER];
+		private static int[] initMDMTime = new int[BraviBexGlobal.NB_METERING_METER];
+		private static bool[] timeReset = new bool[BraviBexGlobal.NB_METERING_METER];
+		private static double[,] meterValue = new double[BraviBexGlobal.NB_METERING_METER, NB_INDEX];
+		private static double[] nbIter = new double[BraviBexGlobal.NB_METERING_METER];
+		private static double[] sumP = new double[BraviBexGlobal.NB_METERING_METER];
+		private static double[] sumQ = new double[BraviBexGlobal.NB_METERING_METER];
+		private static double[] sumS = new double[BraviBexGlobal.NB_METERING_METER];
 		private float[] fData;
 		private int nbrPoints = 2 * Utils.MAX_POINTS;
 
@@ -31,7 +31,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		/// </summary>
 		public MeteringData() : base(LVAcqDataType.Metering, NB_BYTES)
 		{
-			for (int i = 0; i < BraviBexGlobal.NB_METER; i++)
+			for (int i = 0; i < BraviBexGlobal.NB_METERING_METER; i++)
 			{
 				MeteringData.lastAcqTime[i] = 0;
 				MeteringData.timeReset[i] = false;
@@ -315,7 +315,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 		public float[] GetAnalogInput(int input)
 		{
-			if ((input >= (int)EMeteringInput.AI1) && (input <= (int)EMeteringInput.AI8))
+			if ((input >= (int)Input.AI1) && (input <= (int)Input.AI8))
 				return this.GetInput(input);
 			return null;
 		}
@@ -592,7 +592,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     dRet = lvAcqCalcul.CalculPQS((PQSMode)mode, this.E4, this.I2);
                     break;
 
-                case (int)EMeteringFunction.E1E2E3E4:
+                case (int)PowerFunction.PQS1PQS2:
                     if ((PQSMode)mode == PQSMode.S)
                     {
                         dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E1, this.I1);
@@ -610,7 +610,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     }
                     break;
 
-                case (int)EMeteringFunction.PHASE_NEUTRE:
+                case (int)PowerFunction.PQS3PQS4:
                     if ((PQSMode)mode == PQSMode.S)
                     {
                         dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E3, this.I3);
@@ -628,58 +628,58 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     }
                     break;
 
-                case (int)EMeteringFunction.P_N_Z:
+                case (int)PowerFunction.PQS1_PQS3:
                     dRet = lvAcqCalcul.CalculPQS((PQSMode)mode, this.E1, this.I1);
                     dRet += lvAcqCalcul.CalculPQS((PQSMode)mode, this.E2, this.I2);
                     dRet += lvAcqCalcul.CalculPQS((PQSMode)mode, this.E3, this.I3);
                     break;
 
-                case (int)EMeteringFunction.PHASE_PHASE:
+                case (int)PowerFunction.PQS1_3_:
                     dRet = lvAcqCalcul.CalculPQS3P((PQSMode)mode, this.E1, this.I1);
                     break;
 
-                case (int)EMeteringFunction.PHASE_PSEUD_P:
+                case (int)PowerFunction.PQS2_3_:
                     dRet = lvAcqCalcul.CalculPQS3P((PQSMode)mode, this.E2, this.I2);
                     break;
 
-                case (int)EMeteringFunction.PHASE_PSEUD_N:
+                case (int)PowerFunction.PQS3_3_:
                     dRet = lvAcqCalcul.CalculPQS3P((PQSMode)mode, this.E3, this.I3);
                     break;
 
-                case (int)EMeteringFunction.PHASE_PSEUD_Z:
+                case (int)PowerFunction.PQS4_3_:
                     dRet = lvAcqCalcul.CalculPQS3P((PQSMode)mode, this.E4, this.I4);
                     break;
 
 
-                case (int)EMeteringFunction.E1_MD:
+                case (int)PowerFunction.MDM_1:
                     dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E1, this.I1);
                     dimg = lvAcqCalcul.CalculPQS(PQSMode.Q, this.E1, this.I1);
                     ds = lvAcqCalcul.CalculPQS(PQSMode.S, this.E1, this.I1);
                     dRet = CalculMD((PQSMode)mode, dreal, dimg, ds, meterIndex, refresh, period);
                     break;
 
-                case (int)EMeteringFunction.E2_MD:
+                case (int)PowerFunction.MDM_2:
                     dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E2, this.I2);
                     dimg = lvAcqCalcul.CalculPQS(PQSMode.Q, this.E2, this.I2);
                     ds = lvAcqCalcul.CalculPQS(PQSMode.S, this.E2, this.I2);
                     dRet = CalculMD((PQSMode)mode, dreal, dimg, ds, meterIndex, refresh, period);
                     break;
 
-                case (int)EMeteringFunction.E3_MD:
+                case (int)PowerFunction.MDM_3:
                     dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E3, this.I3);
                     dimg = lvAcqCalcul.CalculPQS(PQSMode.Q, this.E3, this.I3);
                     ds = lvAcqCalcul.CalculPQS(PQSMode.S, this.E3, this.I3);
                     dRet = CalculMD((PQSMode)mode, dreal, dimg, ds, meterIndex, refresh, period);
                     break;
 
-                case (int)EMeteringFunction.E4_MD:
+                case (int)PowerFunction.MDM_4:
                     dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E4, this.I4);
                     dimg = lvAcqCalcul.CalculPQS(PQSMode.Q, this.E4, this.I4);
                     ds = lvAcqCalcul.CalculPQS(PQSMode.S, this.E4, this.I4);
                     dRet = CalculMD((PQSMode)mode, dreal, dimg, ds, meterIndex, refresh, period);
                     break;
 
-                case (int)EMeteringFunction.E1E2_MD:
+                case (int)PowerFunction.MDM_12:
                     dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E1, this.I1);
                     dreal += lvAcqCalcul.CalculPQS(PQSMode.P, this.E2, this.I2);
 
@@ -690,7 +690,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     dRet = CalculMD((PQSMode)mode, dreal, dimg, ds, meterIndex, refresh, period);
                     break;
 
-                case (int)EMeteringFunction.E1E2E3_MD:
+                case (int)PowerFunction.MDM_123:
                     dreal = lvAcqCalcul.CalculPQS(PQSMode.P, this.E1, this.I1);
                     dreal += lvAcqCalcul.CalculPQS(PQSMode.P, this.E2, this.I2);
                     dreal += lvAcqCalcul.CalculPQS(PQSMode.P, this.E3, this.I3);
@@ -703,7 +703,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     dRet = CalculMD((PQSMode)mode, dreal, dimg, ds, meterIndex, refresh, period);
                     break;
 
-                case (int)EMeteringFunction.SPEED_COUPLE:
+                case (int)PowerFunction.PM:
                     dRet = lvAcqCalcul.CalculPm((PmMode)mode, (UnitsEnum)units, this.T, this.N);
                     break;
                 default:
@@ -829,7 +829,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dP = LVAcqCalcul.CalculPm((PmMode)mode, (UnitsEnum)units, this.T, this.N);
 							dRet = Math.Abs((dP / Pin) * 100);
 
-							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
+							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
 								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
@@ -852,7 +852,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dP = LVAcqCalcul.CalculPm((PmMode)mode, (UnitsEnum)units, this.T, this.N);
 							dRet = Math.Abs((dP / Pin) * 100);
 
-							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
+							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
 								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
@@ -876,7 +876,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dP = LVAcqCalcul.CalculPm((PmMode)mode, (UnitsEnum)units, this.T, this.N);
 							dRet = Math.Abs((dP / Pin) * 100);
 
-							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
+							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
 								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
@@ -912,7 +912,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dP = LVAcqCalcul.CalculPm((PmMode)mode, (UnitsEnum)units, this.T, this.N);
 							dRet = Math.Abs((Pin / dP) * 100);
 
-							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
+							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
 								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
@@ -936,7 +936,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dP = LVAcqCalcul.CalculPm((PmMode)mode, (UnitsEnum)units, this.T, this.N);
 							dRet = Math.Abs((Pin / dP) * 100);
 
-							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
+							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
 								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
@@ -961,7 +961,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dP = LVAcqCalcul.CalculPm((PmMode)mode, (UnitsEnum)units, this.T, this.N);
 							dRet = Math.Abs((Pin / dP) * 100);
 
-							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
+							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
 								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
@@ -1114,7 +1114,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					else
 						dRet = 0;
 					break;
-				case (int)EMeteringFunction.E1E2E3E4:
+				case (int)PowerFactorFunction.PFEI1EI2EI3:
 					dP = lvAcqCalcul.CalculPQS(PQSMode.P, this.E1, this.I1);
 					dP += lvAcqCalcul.CalculPQS(PQSMode.P, this.E2, this.I2);
 					dP += lvAcqCalcul.CalculPQS(PQSMode.P, this.E3, this.I3);
@@ -1123,7 +1123,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					dQ += lvAcqCalcul.CalculPQS(PQSMode.Q, this.E2, this.I2);
 					dQ += lvAcqCalcul.CalculPQS(PQSMode.Q, this.E3, this.I3);
 
-					if (mode == PFMode.Apparent)
+					if (mode == PFMode.True)
 					{
 						dS = lvAcqCalcul.CalculPQS(PQSMode.S, this.E1, this.I1);
 						dS += lvAcqCalcul.CalculPQS(PQSMode.S, this.E2, this.I2);
@@ -1144,16 +1144,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					else
 						dRet = 0;
 					break;
-				case (int)EMeteringFunction.PHASE_NEUTRE:
+				case (int)PowerFactorFunction.PF1_3:
 					dRet = lvAcqCalcul.CalculPowerFactor3P(mode, this.E1, this.I1);
 					break;
-				case (int)EMeteringFunction.PHASE_PHASE:
+				case (int)PowerFactorFunction.PF2_3:
 					dRet = lvAcqCalcul.CalculPowerFactor3P(mode, this.E2, this.I2);
 					break;
-				case (int)EMeteringFunction.PHASE_PSEUD_P:
+				case (int)PowerFactorFunction.PF3_3:
 					dRet = lvAcqCalcul.CalculPowerFactor3P(mode, this.E3, this.I3);
 					break;
-				case (int)EMeteringFunction.PHASE_PSEUD_N:
+				case (int)PowerFactorFunction.PF4_3:
 					dRet = lvAcqCalcul.CalculPowerFactor3P(mode, this.E4, this.I4);
 					break;
 			}
@@ -1347,7 +1347,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.E1E2E3E4:
+						case (int)EnergyFunction.W1W2W3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS(PQSMode.P, this.E1, this.I1);
 							dElement += lvAcqCalcul.CalculPQS(PQSMode.P, this.E2, this.I2);
@@ -1357,7 +1357,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_NEUTRE:
+						case (int)EnergyFunction.W1_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.P, this.E1, this.I1);
 
@@ -1365,7 +1365,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_PHASE:
+						case (int)EnergyFunction.W2_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.P, this.E2, this.I2);
 
@@ -1373,7 +1373,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_PSEUD_P:
+						case (int)EnergyFunction.W3_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.P, this.E3, this.I3);
 
@@ -1381,7 +1381,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_PSEUD_N:
+						case (int)EnergyFunction.W4_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.P, this.E4, this.I4);
 
@@ -1526,7 +1526,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.E1E2E3E4:
+						case (int)ReactivePowerIntegralFunction.ΣQ1ΣQ2ΣQ3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS(PQSMode.Q, this.E1, this.I1);
 							dElement += lvAcqCalcul.CalculPQS(PQSMode.Q, this.E2, this.I2);
@@ -1536,7 +1536,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_NEUTRE:
+						case (int)ReactivePowerIntegralFunction.ΣQ1_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.Q, this.E1, this.I1);
 
@@ -1544,7 +1544,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_PHASE:
+						case (int)ReactivePowerIntegralFunction.ΣQ2_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.Q, this.E2, this.I2);
 
@@ -1552,7 +1552,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_PSEUD_P:
+						case (int)ReactivePowerIntegralFunction.ΣQ3_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.Q, this.E3, this.I3);
 
@@ -1560,7 +1560,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							dRet = dRet + (dElement * dTime);
 							break;
 
-						case (int)EMeteringFunction.PHASE_PSEUD_N:
+						case (int)ReactivePowerIntegralFunction.ΣQ4_3:
 							//Read wattmeter value
 							dElement = lvAcqCalcul.CalculPQS3P(PQSMode.Q, this.E4, this.I4);
 
@@ -1808,7 +1808,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		private void SetMeterValue(int meterIndex, int index, double val)
 		{
 			if ((meterIndex >= 0) &&
-				(meterIndex < BraviBexGlobal.NB_METER) &&
+				(meterIndex < BraviBexGlobal.NB_METERING_METER) &&
 				(index >= 0) &&
 				(index < MeteringData.NB_INDEX))
 			{
@@ -1819,7 +1819,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		private double GetMeterValue(int meterIndex, int index)
 		{
 			if ((meterIndex >= 0) &&
-				(meterIndex < BraviBexGlobal.NB_METER) &&
+				(meterIndex < BraviBexGlobal.NB_METERING_METER) &&
 				(index >= 0) &&
 				(index < MeteringData.NB_INDEX))
 			{

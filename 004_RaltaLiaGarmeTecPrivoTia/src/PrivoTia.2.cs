@@ -483,7 +483,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public const float DEFAULT_SPEED = 0; // rpm
         public const float DEFAULT_TORQUE = (float)0; // Nm
-        public const StartStopStatus DEFAULT_OP_STATUS = StartStopStatus.Stopped;
+        public const StartStopStatus DEFAULT_OP_STATUS = StartStopStatus.Stop;
         /// <summary>
         /// By default the instrument starts in clockwise constant-speed prime mover mode.
         /// </summary>
