@@ -72,12 +72,27 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public void Show()
         {
-            mInstrumentMainForm.Show();
+            // Like the table requests, a call from a remoting thread runs on the form's UI thread.
+            if (mInstrumentMainForm.InvokeRequired)
+            {
+                mInstrumentMainForm.Invoke(new MethodInvoker(Show));
+            }
+            else
+            {
+                mInstrumentMainForm.Show();
+            }
         }
 
         public void Activate()
         {
-            mInstrumentMainForm.Activate();
+            if (mInstrumentMainForm.InvokeRequired)
+            {
+                mInstrumentMainForm.Invoke(new MethodInvoker(Activate));
+            }
+            else
+            {
+                mInstrumentMainForm.Activate();
+            }
         }
 
         /// <summary>
