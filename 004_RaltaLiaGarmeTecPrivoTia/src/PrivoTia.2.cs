@@ -72,12 +72,27 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public void Show()
         {
-            mInstrumentMainForm.Show();
+            // Like the table requests, a call from a remoting thread runs on the form's UI thread.
+            if (mInstrumentMainForm.InvokeRequired)
+            {
+                mInstrumentMainForm.Invoke(new MethodInvoker(Show));
+            }
+            else
+            {
+                mInstrumentMainForm.Show();
+            }
         }
 
         public void Activate()
         {
-            mInstrumentMainForm.Activate();
+            if (mInstrumentMainForm.InvokeRequired)
+            {
+                mInstrumentMainForm.Invoke(new MethodInvoker(Activate));
+            }
+            else
+            {
+                mInstrumentMainForm.Activate();
+            }
         }
 
         /// <summary>
@@ -483,7 +498,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public const float DEFAULT_SPEED = 0; // rpm
         public const float DEFAULT_TORQUE = (float)0; // Nm
-        public const StartStopStatus DEFAULT_OP_STATUS = StartStopStatus.Stopped;
+        public const StartStopStatus DEFAULT_OP_STATUS = StartStopStatus.Stop;
         /// <summary>
         /// By default the instrument starts in clockwise constant-speed prime mover mode.
         /// </summary>
