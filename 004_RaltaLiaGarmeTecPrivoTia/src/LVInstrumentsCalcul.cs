@@ -154,7 +154,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double startMin;
 			int x, i, nbElem,y;
 
-			if (startIndex != lastIndex)
+			if (startIndex != lastIndex && nbPeriods > 0)
 			{
 				nbElem = (lastIndex - startIndex + 1) / nbPeriods;
 				startMax = points[startIndex];
@@ -162,8 +162,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				for (x = 0; x < nbPeriods; x++)
 				{
 					i = startIndex + x * nbElem;
-					startMax = 0;
-					startMin = 0;
+					startMax = points[i];
+					startMin = points[i];
 					for (y = i; y < i + nbElem; y++)
 					{
 						if (points[y] > startMax)

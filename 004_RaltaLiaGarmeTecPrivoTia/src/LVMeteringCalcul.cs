@@ -79,6 +79,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             // periodes calculation
             LVInstrumentsCalcul IC = new LVInstrumentsCalcul(data1);
             SetParameters(ref IC, data1);
+            if (IC.NbPeriods <= 0) return 0;
 
             // Imaginary voltages due to 120° delays between the phase and applications of Fortescue method in equations.
                         
@@ -605,7 +606,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                 throw new Exception("Metering error in CalculACFromFFT()");
             }
 
-            for (i = 1; ((harmNo * i) < ((data.Length / 2) - harmNo)); i++)
+            for (i = 1; ((harmNo * i) < (data.Length / 4)); i++)
             {
                 amplitude = (float)Math.Abs(2.0 * Math.Sqrt(2.0) * FFTDATA[(harmNo * i) + 1] / data.Length);
                 value += amplitude * amplitude;
@@ -655,7 +656,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     ACValue = CalculACFromFFT(data);
                     DCValue = IC.CalculDC();
                     val_h1 = CalculACHarm(BraviBexGlobal.EIMode.MODE_AC_1, data, ref dummy);
-                    r_value = (ACValue * ACValue) - (DCValue * DCValue) - (val_h1 * val_h1);
+                    r_value = (ACValue * ACValue) - (val_h1 * val_h1);
 
                     if (r_value < 0.0)
                     {
@@ -670,7 +671,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     ACValue = CalculACFromFFT(data);
                     DCValue = IC.CalculDC();
                     val_h1 = CalculACHarm(BraviBexGlobal.EIMode.MODE_AC_1, data, ref dummy);
-                    r_value = (ACValue * ACValue) - (DCValue * DCValue) - (val_h1 * val_h1);
+                    r_value = (ACValue * ACValue) - (val_h1 * val_h1);
 
                     r_value = (r_value < 0.0) ? 0.0 : Math.Sqrt(r_value);
 
@@ -687,7 +688,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     ACValue = CalculACFromFFT(data);
                     DCValue = IC.CalculDC();
                     val_h1 = CalculACHarm(BraviBexGlobal.EIMode.MODE_AC_1, data, ref dummy);
-                    r_value = (ACValue * ACValue) - (DCValue * DCValue) - (val_h1 * val_h1);
+                    r_value = (ACValue * ACValue) - (val_h1 * val_h1);
 
                     r_value = (r_value < 0.0) ? 0.0 : Math.Sqrt(r_value);
 

@@ -51,7 +51,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			phase2 = cal2.CalculPhase(sampling);
 
 			if (sampling != 0)
-				phase = (phase2 - phase1) * 360;
+				phase = (phase1 - phase2) * 360;
 			else
 				phase = 0;
 

@@ -96,7 +96,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 		public override object Clone()
 		{
-			MeteringData clone = new MeteringData();
+			MeteringData clone = new MeteringData(this.fData);
+			clone.samplingWindow = this.samplingWindow;
+			clone.nbrPoints = this.nbrPoints;
 			this.mData.CopyTo(clone.mData, 0);
 			return (clone);
 		}
@@ -733,7 +735,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			if (refresh == true)
 			{
 				// lors de demarrage ou reset
-				if (MeteringData.GetTimeReset(meterIndex) == true)
+				if ((MeteringData.GetTimeReset(meterIndex) == true) || (MeteringData.GetInitMDMTime(meterIndex) == 0))
 				{
 					MeteringData.SetInitMDMTime(meterIndex, Environment.TickCount);
 					MeteringData.SetTimeReset(meterIndex, false);
@@ -914,7 +916,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
 							{
-								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet / 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -938,7 +940,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
 							{
-								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet / 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -963,7 +965,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.HP) || (units == (int)UnitsEnum.HP_ADIM))
 							{
-								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet / 745.7; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -1598,6 +1600,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			LVMeteringCalcul lvAcqCalcul = new LVMeteringCalcul(this.samplingWindow);
 			int analogOffset;
 
+			if (function == (int)TorqueFunction.None) return 0;
 			if (mode == PmMode.C)
 			{
 				analogOffset = -7;
@@ -1647,6 +1650,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		/// </summary>
 		public virtual double CalculRatio(int function, int mode)
 		{
+			if (function == (int)RatioFunction.None) return 0;
 			int analogOffset = -7;
 			LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.GetAnalogInput(function - analogOffset));
 			return dataCalcul.CalculDC();
@@ -1657,6 +1661,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		/// </summary>
 		public virtual double CalculPhaseAngle(int function, int mode)
 		{
+			if (function == (int)PhaseAngleFunction.None) return 0;
 			int analogOffset = -7;
 			LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.GetAnalogInput(function - analogOffset));
 			return dataCalcul.CalculDC();

@@ -12,7 +12,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             this.validFunctionalities = new List<int>();
         }
 
-        public Module9063Packages(int[] packages)
+        public Module9063Packages(int[] packages) : this()
         {
             foreach (var item in packages)
             {
@@ -46,6 +46,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                         if (ValidFeature(functionalities[i].functionality[j]))
                         {
                             packages[i].validFunctionalities.Add(functionalities[i].functionality[j]);
+                            packages[i].activePackages |= 1 << functionalities[i].functionality[j];
                         }
                     }
                 }

@@ -9,14 +9,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
         private const double PL_E_FACT = 1.732;
         private const double PL_P_FACT = 3.0;
 
-        public SeriesCompensationData() : base()
+        public SeriesCompensationData() : base(new float[NB_BYTES / sizeof(float)])
         {
             mData = new byte[NB_BYTES];
             mDataType = LVAcqDataType.DATA_TYPE_SERIES_COMPENSATION;
         }
         public SeriesCompensationData(float[] data)
             : base(data)
-        { }
+        { mDataType = LVAcqDataType.DATA_TYPE_SERIES_COMPENSATION; }
 
         public override double CalculPower(int function, int mode, int units, int meterIndex, bool refresh, float period)
         {
