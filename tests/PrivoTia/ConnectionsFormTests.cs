@@ -6,6 +6,7 @@ using Xunit;
 
 namespace RaltaLia.Tests.PrivoTia
 {
+	[Collection("WinForms")]
 	public class ConnectionsFormTests
 	{
 		private class Connections : LVConnectionsForm

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace RaltaLia.Tests.PrivoTia
 {
+	[Collection("WinForms")]
 	public class ProxyTests
 	{
 		private class TestForm : OpcInstrumentModuleForm
