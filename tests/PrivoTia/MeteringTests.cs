@@ -87,14 +87,14 @@ namespace RaltaLia.Tests.PrivoTia
 			const int meter = 5;
 
 			MeteringData.SetTimeReset(meter, true);
-			data.CalculEnergy((int)EnergyFunction.W1W2W3, 0, meter, true);
 			Stopwatch watch = Stopwatch.StartNew();
+			data.CalculEnergy((int)EnergyFunction.W1W2W3, 0, meter, true);
 			Thread.Sleep(500);
 			double wh = data.CalculEnergy((int)EnergyFunction.W1W2W3, 0, meter, true);
 			double hours = watch.Elapsed.TotalHours;
 
-			// 400 W during the time between the two frames (the clock ticks in steps of about 16 ms).
-			Assert.InRange(wh, 400 * (hours - 0.05 / 3600), 400 * (hours + 0.05 / 3600));
+			// 400 W during the time between the two frames: at least the 0.5 s slept, at most the time measured.
+			Assert.InRange(wh, 400 * 0.49 / 3600, 400 * (hours + 0.02 / 3600));
 		}
 
 		[Fact]

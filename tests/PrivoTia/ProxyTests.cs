@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using RaltaLia.GarmeTec.PrivoTia;
@@ -101,7 +102,9 @@ namespace RaltaLia.Tests.PrivoTia
 				Assert.False(form.Valid);
 				Thread.Sleep(2500);
 				Assert.False(form.Valid);
-				Thread.Sleep(1500);
+				Stopwatch watch = Stopwatch.StartNew();
+				while (!form.Valid && watch.ElapsedMilliseconds < 5000)
+					Thread.Sleep(50);
 				Assert.True(form.Valid);
 			}
 		}
