@@ -6,7 +6,7 @@
  * the table settings that came back.
  *
  *   mono InstrumentHost.exe            host; starts the client as a second process and waits for it
- *   mono InstrumentHost.exe host PORT  host only (until the form is closed)
+ *   mono InstrumentHost.exe host PORT  host only (until stopped)
  *   mono InstrumentHost.exe client PORT
  */
 using System;
