@@ -120,7 +120,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				{
 					return Dns.GetHostAddresses("liionbatteryusb.local")[0].ToString();
 				});
-				if (task.Wait(3000))
+				if (Task.WaitAny(new Task[] { task }, 3000) == 0 && !task.IsFaulted)
 				{
 					result = task.Result;
 				}
@@ -187,6 +187,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			string jsonResponse = await task.Content.ReadAsStringAsync();
 			this.ConvertData(jsonResponse);
 			this.DataReady = true;
+			this.Connected = true;
 		}
 
 		private async Task GetAsyncSettings()
