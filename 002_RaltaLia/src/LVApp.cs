@@ -370,13 +370,14 @@ namespace RaltaLia
                 LVXmlFileSettings.CreateNode(FDsSettingsPath, "", "LanguageSettings", null);
                 LVXmlFileSettings.CreateNode(FDsSettingsPath, "LanguageSettings", "Language", new string[] { "valeur" });
 			}
-			// If the attribute cannot be changed, the file is deleted and only the skeleton is
-			// rebuilt.
+			// If the attribute cannot be changed, the file is deleted, the skeleton is rebuilt and
+			// the attribute is set again.
 			if(!LVXmlFileSettings.ChangeAttribute(FDsSettingsPath, "LanguageSettings", "Language", "valeur", langue))
 			{
 				File.Delete(FDsSettingsPath);
                 LVXmlFileSettings.CreateNode(FDsSettingsPath, "", "LanguageSettings", null);
                 LVXmlFileSettings.CreateNode(FDsSettingsPath, "LanguageSettings", "Language", new string[] { "valeur" });
+                LVXmlFileSettings.ChangeAttribute(FDsSettingsPath, "LanguageSettings", "Language", "valeur", langue);
 			}
 		}
 		#endregion

@@ -202,11 +202,10 @@ namespace RaltaLia
         /// </summary>
 		public void SetValueFromIndex(int index)
 		{
-			// Stores the element's Value, not its Key, directly in the base; for enum or string
-			// elements the two are equal. An index out of range is ignored.
+			// Stores the element's Key directly in the base. An index out of range is ignored.
 			if(index >= 0 && index < this.mElement.Length)
 			{
-				base.Value = this.mElement[index].Value;
+				base.Value = this.mElement[index].Key;
 			}
 			
 		}

@@ -16,6 +16,7 @@ namespace RaltaLia
 	/// Together, this class and LVFileManager give to a software developper ability to interact
 	/// with any file built from this class
 	/// </summary>
+	[Serializable]
 	public class LVFile : ISerializable
 	{
     /// <summary>
@@ -145,7 +146,7 @@ namespace RaltaLia
 			set {id = value;}
 		}
 
-		public object this[int aIndex] {get{return members[aIndex];}}
+		public object this[int aIndex] {get{return members[(ParamId)aIndex];}}
     #endregion Properties
 
     public void Save()
@@ -155,6 +156,7 @@ namespace RaltaLia
 		  bFormatter.Serialize(stream, this);
 		  stream.Close();
       modified = false;
+      neverBeenSaved = false;
     }
 
     public void SaveExt()
@@ -170,6 +172,7 @@ namespace RaltaLia
 		  stream.Close();
       this.FileName = aFileName;
       modified = false;
+      neverBeenSaved = false;
     }
     
     public void SaveAsExt(string aFileName)
@@ -250,7 +253,7 @@ namespace RaltaLia
 			return null;
 		}
 		
-		public static void ExportFile(string aFileName)
+		public static void ExportFile(LVFile aFile, string aFileName)
 		{
 			ShowUnknownFileFormat();
 		}

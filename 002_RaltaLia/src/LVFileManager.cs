@@ -140,7 +140,7 @@ namespace RaltaLia
 			int lRetErr = -1;
 			if(aDefaultType.IsSubclassOf(typeof(LVFile)))
 			{
-        MethodInfo lMethInfo = aDefaultType.GetMethod("OpenOldFile", new Type[]{typeof(string)});
+        MethodInfo lMethInfo = aDefaultType.GetMethod("OpenOldFile", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, new Type[]{typeof(string)}, null);
         LVFile lLVFile;
         try
         {
@@ -171,7 +171,7 @@ namespace RaltaLia
 			int lRetErr = -1;
 			if(aDefaultType.IsSubclassOf(typeof(LVFile)))
 			{
-				LVFile lLVFile = (LVFile)aDefaultType.GetMethod("ImportFile", new Type[]{typeof(string)}).Invoke(null, new object[]{aPath});
+				LVFile lLVFile = (LVFile)aDefaultType.GetMethod("ImportFile", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, new Type[]{typeof(string)}, null).Invoke(null, new object[]{aPath});
 				if(lLVFile != null)
 				{
 					lRetErr = files.Add(lLVFile);
@@ -192,7 +192,7 @@ namespace RaltaLia
 		{
 			if(aDefaultType.IsSubclassOf(typeof(LVFile)))
 			{
-				aDefaultType.GetMethod("ExportFile", new Type[]{aDefaultType, typeof(string)}).Invoke(null, new object[]{files[CurrentID], aPath});
+				aDefaultType.GetMethod("ExportFile", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, new Type[]{aDefaultType, typeof(string)}, null).Invoke(null, new object[]{files[aID], aPath});
 			}
 		}
 
@@ -205,7 +205,7 @@ namespace RaltaLia
         ret = File.Exists(aFileName);
         if(!ret && fileNotFoundMsg)
           MessageBox.Show(String.Format(LVLanguage.GetText("LKEY_16",Assembly.GetExecutingAssembly()), aFileName),
-                          LVLanguage.GetText("LKEY_1",Assembly.GetEntryAssembly()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                          LVLanguage.GetText("LKEY_1",Assembly.GetExecutingAssembly()), MessageBoxButtons.OK, MessageBoxIcon.Warning);
       }
       catch(Exception e)
       {
@@ -334,7 +334,7 @@ namespace RaltaLia
       if(MRUListChanged != null) this.MRUListChanged(this, new EventArgs());
     }
 
-		public LVFile this[int aIndex] {get{if(aIndex < files.Count && currentId != -1) return (LVFile)files[aIndex]; else return null;}}
+		public LVFile this[int aIndex] {get{if(aIndex >= 0 && aIndex < files.Count) return (LVFile)files[aIndex]; else return null;}}
     public LVFile[] Files {get 
                            {
                              ArrayList retFiles = new ArrayList();

@@ -30,7 +30,7 @@ namespace RaltaLia
 				}
 				catch
 				{
-					retVal = (float)(context.GetType().GetProperty("PropertyValue").GetValue(context, null));
+					retVal = (float)context.PropertyDescriptor.GetValue(context.Instance);
 					if(this.lvmb.IsDisposed) this.lvmb = new LVErrorMessageBox("");
 					if(!this.lvmb.Visible) 
 					{

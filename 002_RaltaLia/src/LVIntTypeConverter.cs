@@ -38,10 +38,10 @@ namespace RaltaLia
 				catch
 				{
 					// Empty or separator-only text has already become "0", so this path is reached
-					// mainly when the digits overflow an int. The current value is read by
-					// reflection from a "PropertyValue" property on the context, so the context
-					// must be non-null and hold an int there.
-					temp = (int)(context.GetType()).GetProperty("PropertyValue").GetValue(context, null);
+					// mainly when the digits overflow an int. The current value is read through the
+					// context's property descriptor, so the context must be non-null and the
+					// property hold an int.
+					temp = (int)context.PropertyDescriptor.GetValue(context.Instance);
 
 					// The box is recreated only after it has been disposed and is shown only when
 					// hidden, so repeated bad input does not open several windows.

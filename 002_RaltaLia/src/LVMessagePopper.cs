@@ -174,6 +174,7 @@ namespace RaltaLia
 					mTimer.Enabled = false;
 					mTimer = null;
 				}
+				mElapsed = true;
 
 				// Clearing these fields is what allows the next Show call to start a new thread.
 				mMessageWindow = null;
@@ -247,16 +248,17 @@ namespace RaltaLia
 			// The flag is reset before construction, so Close cannot see a true value left over
 			// from an earlier pop-up.
 			mCanClose = false;
-			mMessageWindow = new LVMessageWindow(mMessage, mType);
+			LVMessageWindow window = mMessageWindow = new LVMessageWindow(mMessage, mType);
 			mCanClose = true;
 			mMessageWindow.TopMost = true;
 
 			while(!mElapsed)
 				System.Threading.Thread.Sleep(50);
 
-			// Application.Run blocks this thread until the window closes.
-			if(!mIsClosing)
-				Application.Run(mMessageWindow);
+			// Application.Run blocks this thread until the window closes. A window closed before its
+			// delay passed is not run, nor is the next pop-up's window.
+			if(!mIsClosing && window == mMessageWindow)
+				Application.Run(window);
 		}
 	}
 }

@@ -59,7 +59,8 @@ namespace RaltaLia
 			}
 			set
 			{
-				GetSetting(category, name);
+				LVSetting s = GetSetting(category, name);
+				if (s != null) mSettings[s.Id] = value;
 			}
 		}
 

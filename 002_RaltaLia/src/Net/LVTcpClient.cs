@@ -143,6 +143,8 @@ namespace RaltaLia.Net
 				{
 					mErrorHandler(this, new Exception("Socket shutdown, connection must be reset."));
 					mSocket.Close();
+					if (Disconnected != null)
+						Disconnected(this, null);
 				}
 			}
 			catch (Exception ex)
@@ -157,9 +159,6 @@ namespace RaltaLia.Net
 		private void OnConnect(IAsyncResult ar)
 		{
 			Socket socket = (Socket)ar.AsyncState;
-
-			if (!socket.Connected)
-				return;
 
 			try
 			{

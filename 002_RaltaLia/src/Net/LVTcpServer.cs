@@ -74,12 +74,13 @@ namespace RaltaLia.Net
 
 		public void Stop()
 		{
-			foreach (Client c in mClients)
+			mbIsRunning = false;
+			foreach (Client c in mClients.ToArray())
 			{
 				c.Socket.Shutdown(SocketShutdown.Both);
 			}
+			mClients.Clear();
 			mSocket.Close();
-			mbIsRunning = false;
 		}
 
 		protected override void OnReceiveData(IAsyncResult ar)
@@ -89,7 +90,9 @@ namespace RaltaLia.Net
 
 			if (bytes.Length > 0)
 			{
-				mReceiveHandler(this, new LVTcpClientArgs(bytes));
+				LVTcpClientArgs args = new LVTcpClientArgs(bytes);
+				args.ByteCount = bytes.Length;
+				mReceiveHandler(this, args);
 				c.ReceiveCallback(this);
 			}
 			else
@@ -110,15 +113,21 @@ namespace RaltaLia.Net
 				mConnectionRequestHandler(c.Socket);
 			}
 			else
+			{
+				clientSocket.Close();
 				mErrorHandler(this, new Exception("Maximum clients count exceeded!"));
+			}
 		}
 
 		private void OnConnectRequest(IAsyncResult ar)
 		{
 			Socket socket       = ar.AsyncState as Socket;
-			Socket clientSocket = socket.EndAccept(ar);
+			Socket clientSocket;
+			try { clientSocket = socket.EndAccept(ar); }
+			catch (ObjectDisposedException) { return; }	// the listener was closed by Stop
 			NewConnection(clientSocket);
-			socket.BeginAccept(new AsyncCallback(this.OnConnectRequest), socket);
+			if (mbIsRunning)
+				socket.BeginAccept(new AsyncCallback(this.OnConnectRequest), socket);
 		}
 
 		private void OnEndSend(IAsyncResult ar)
