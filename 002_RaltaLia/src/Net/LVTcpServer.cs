@@ -166,7 +166,8 @@ namespace RaltaLia.Net
 			public byte[] GetReceivedData(IAsyncResult ar)
 			{
 				int bytes = 0;
-				bytes     = mSocket.EndReceive(ar);
+				try { bytes = mSocket.EndReceive(ar); }
+				catch (SocketException) {}	// shut down by Stop or reset: handled as a close
 
 				byte[] receivedBytes = new byte[bytes];
 				Array.Copy(mReceiveBuffer, receivedBytes, bytes);

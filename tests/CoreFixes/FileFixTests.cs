@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RaltaLia.Tests.CoreFixes
+{
+	[Serializable]
+	public class DocFile : LVFile
+	{
+		public static LVFile Exported;
+		public DocFile() {}
+		protected DocFile(SerializationInfo info, StreamingContext ctxt) : base(info, ctxt) {}
+		public static LVFile ImportFile(string aFileName) { return new DocFile(); }
+		public static LVFile OpenOldFile(string aFileName) { return new DocFile(); }
+		public static void ExportFile(LVFile aFile, string aFileName) { Exported = aFile; }
+	}
+
+	// Inherits DocFile's static readers and writer, as a document type inherits LVFile's defaults.
+	public class DerivedDocFile : DocFile {}
+
+	public class PlainDocFile : LVFile {}
+
+	public class FileFixTests
+	{
+		static string TempFile(string name)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "corefixes-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return Path.Combine(dir, name);
+		}
+
+		[Fact] // G6
+		public void PlainFileIsSavedAndOpened()
+		{
+			string path = TempFile("plain.doc");
+			LVFileManager manager = new LVFileManager();
+			manager.SaveAs(manager.New(new LVFile()), path);
+			Assert.Equal(1, manager.Open(path));
+		}
+
+		[Fact] // G8
+		public void SaveAsClearsNeverBeenSaved()
+		{
+			LVFileManager manager = new LVFileManager();
+			int id = manager.New(new DocFile());
+			manager.SaveAs(id, TempFile("a.doc"));
+			Assert.False(manager[id].NeverBeenSaved);
+		}
+
+		[Fact] // G9
+		public void ImportAndOpenObsoleteFindInheritedReaders()
+		{
+			LVFileManager manager = new LVFileManager();
+			Assert.Equal(0, manager.Import("in.txt", typeof(DerivedDocFile)));
+			Assert.Equal(1, manager.OpenObselete("old.doc", typeof(DerivedDocFile)));
+		}
+
+		[Fact] // G10
+		public void ExportWritesTheGivenFile()
+		{
+			LVFileManager manager = new LVFileManager();
+			LVFile first = new DocFile();
+			manager.New(first);
+			manager.New(new DocFile());
+			manager.Export(0, "out.txt", typeof(DocFile));
+			Assert.Same(first, DocFile.Exported);
+		}
+
+		[Fact] // G10: the base default is found for a type that declares no writer
+		public void ExportFallsBackToTheBaseWriter()
+		{
+			LVFileManager manager = new LVFileManager();
+			manager.New(new PlainDocFile());
+			string[] shown = MessageBoxWatch.Run(() => manager.Export(0, "out.txt", typeof(PlainDocFile)));
+			Assert.Single(shown);
+		}
+
+		[Fact] // G12
+		public void IndexerChecksTheGivenIndex()
+		{
+			LVFileManager manager = new LVFileManager();
+			manager.New(new DocFile());
+			Assert.Null(manager[-1]);
+		}
+
+		[Fact] // G24
+		public void FileNotFoundCaptionComesFromTheCoreTable()
+		{
+			string[] shown = MessageBoxWatch.Run(() => LVFileManager.IsFileExists(TempFile("none.doc"), true));
+			Assert.Equal(RaltaLia.Localization.LVLanguage.GetText("LKEY_1", typeof(LVFile).Assembly), shown[0]);
+		}
+
+		[Fact] // G25
+		public void IndexerReadsMembersByParamId()
+		{
+			Assert.NotNull(new LVFile()[(int)LVFile.ParamId.Name]);
+		}
+	}
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using RaltaLia.Net;
+using Xunit;
+
+namespace RaltaLia.Tests.CoreFixes
+{
+	public class TcpFixTests
+	{
+		static int FreePort()
+		{
+			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			return port;
+		}
+
+		static Socket ConnectedSocket(int port)
+		{
+			Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+			s.ReceiveTimeout = 3000;
+			s.Connect(IPAddress.Loopback, port);
+			return s;
+		}
+
+		[Fact] // G17
+		public void ServerHandsTheReceivedLength()
+		{
+			int port = FreePort();
+			int count = -1;
+			ManualResetEvent received = new ManualResetEvent(false);
+			LVTcpServer server = new LVTcpServer(2, (o, e) => { count = e.ByteCount; received.Set(); }, s => {}, (o, e) => {});
+			server.Start("127.0.0.1", port);
+			using (Socket client = ConnectedSocket(port))
+			{
+				client.Send(new byte[] { 1, 2, 3, 4, 5 });
+				Assert.True(received.WaitOne(3000));
+			}
+			Assert.Equal(5, count);
+		}
+
+		[Fact] // G16
+		public void StopEndsTheServerAndTheProcessLives()
+		{
+			int port = FreePort();
+			ManualResetEvent accepted = new ManualResetEvent(false);
+			LVTcpServer server = new LVTcpServer(2, (o, e) => {}, s => accepted.Set(), (o, e) => {});
+			server.Start("127.0.0.1", port);
+			using (Socket client = ConnectedSocket(port))
+			{
+				Assert.True(accepted.WaitOne(3000));
+				server.Stop();
+				Thread.Sleep(500);
+				Assert.Equal(0, server.ClientCount);
+				Assert.False(server.IsRunning);
+			}
+		}
+
+		[Fact] // G18
+		public void ClientOverTheMaximumIsClosed()
+		{
+			int port = FreePort();
+			ManualResetEvent refused = new ManualResetEvent(false);
+			LVTcpServer server = new LVTcpServer(1, (o, e) => {}, s => {}, (o, e) => refused.Set());
+			server.Start("127.0.0.1", port);
+			using (Socket first = ConnectedSocket(port))
+			using (Socket second = ConnectedSocket(port))
+			{
+				Assert.True(refused.WaitOne(3000));
+				Assert.Equal(0, second.Receive(new byte[8]));
+			}
+		}
+
+		[Fact] // G19
+		public void RefusedConnectIsReported()
+		{
+			ManualResetEvent error = new ManualResetEvent(false);
+			LVTcpClient client = new LVTcpClient(64, (o, e) => {}, (o, e) => error.Set());
+			client.Connect("127.0.0.1", FreePort());
+			Assert.True(error.WaitOne(3000));
+		}
+
+		[Fact] // G20
+		public void RemoteCloseRaisesDisconnected()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			ManualResetEvent connected = new ManualResetEvent(false), disconnected = new ManualResetEvent(false);
+			LVTcpClient client = new LVTcpClient(64, (o, e) => {}, (o, e) => {});
+			client.Connected += (o, e) => connected.Set();
+			client.Disconnected += (o, e) => disconnected.Set();
+			client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+			listener.AcceptSocket().Close();
+			Assert.True(connected.WaitOne(3000));
+			Assert.True(disconnected.WaitOne(3000));
+			listener.Stop();
+		}
+	}
+}
