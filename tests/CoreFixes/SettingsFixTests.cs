@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Windows.Forms;
 using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
@@ -28,29 +29,32 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(20, speed.Value);
 		}
 
-		public class Probe
+		public class FloatRow
 		{
 			[TypeConverter(typeof(LVFloatTypeConverter))]
 			public float Level { get; set; }
 		}
 
-		class GridContext : ITypeDescriptorContext
+		public class IntRow
 		{
-			public object Instance { get; set; }
-			public PropertyDescriptor PropertyDescriptor { get; set; }
-			public IContainer Container { get { return null; } }
-			public void OnComponentChanged() {}
-			public bool OnComponentChanging() { return true; }
-			public object GetService(Type serviceType) { return null; }
+			[TypeConverter(typeof(LVIntTypeConverter))]
+			public int Count { get; set; }
+		}
+
+		// Converts text as the grid does, with the grid's own row as the context.
+		static object Typed(object rowObject, string text)
+		{
+			PropertyGrid grid = new PropertyGrid();
+			grid.SelectedObject = rowObject;
+			ITypeDescriptorContext row = (ITypeDescriptorContext)grid.SelectedGridItem;
+			return row.PropertyDescriptor.Converter.ConvertFrom(row, CultureInfo.CurrentCulture, text);
 		}
 
 		[Fact] // G13
 		public void UnparsableTextKeepsTheCurrentValue()
 		{
-			Probe probe = new Probe { Level = 2.5f };
-			PropertyDescriptor level = TypeDescriptor.GetProperties(probe)["Level"];
-			GridContext context = new GridContext { Instance = probe, PropertyDescriptor = level };
-			Assert.Equal(2.5f, level.Converter.ConvertFrom(context, CultureInfo.CurrentCulture, "-"));
+			Assert.Equal(2.5f, Typed(new FloatRow { Level = 2.5f }, "-"));
+			Assert.Equal(3, Typed(new IntRow { Count = 3 }, "99999999999"));
 		}
 	}
 }
