@@ -22,6 +22,7 @@ namespace RaltaLia.Tests.CoreFixes
 
 	public class PlainDocFile : LVFile {}
 
+	[Collection("WinForms")]
 	public class FileFixTests
 	{
 		static string TempFile(string name)

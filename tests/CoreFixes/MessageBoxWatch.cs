@@ -5,7 +5,8 @@ using System.Windows.Forms;
 
 namespace RaltaLia.Tests.CoreFixes
 {
-	// Runs code that may show modal message boxes, notes each box's caption and closes it.
+	// Runs code that may show modal message boxes on this thread, notes each box's caption and
+	// closes it.
 	static class MessageBoxWatch
 	{
 		public static string[] Run(Action action)
@@ -17,6 +18,8 @@ namespace RaltaLia.Tests.CoreFixes
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 				{
+					if (f.GetType().DeclaringType != typeof(MessageBox) || f.InvokeRequired)
+						continue;
 					captions.Add(f.Text);
 					f.Close();
 				}

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
 {
+	[Collection("WinForms")]
 	public class PopupFixTests
 	{
 		class Popper : LVMessagePopper

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
 {
+	[Collection("WinForms")]
 	public class SettingsFixTests
 	{
 		[Fact] // G4
