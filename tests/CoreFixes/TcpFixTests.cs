@@ -69,8 +69,10 @@ namespace RaltaLia.Tests.CoreFixes
 			using (Socket first = ConnectedSocket(port))
 			using (Socket second = ConnectedSocket(port))
 			{
+				// Readable with nothing sent: the server has closed it by the time it reports. (An
+				// orphaned socket is closed later by its finalizer, so this looks right away.)
 				Assert.True(refused.WaitOne(3000));
-				Assert.Equal(0, second.Receive(new byte[8]));
+				Assert.True(second.Poll(0, SelectMode.SelectRead));
 			}
 		}
 
