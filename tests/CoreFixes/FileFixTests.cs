@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.Serialization;
-using System.Windows.Forms;
 using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
@@ -10,8 +8,6 @@ namespace RaltaLia.Tests.CoreFixes
 	public class DocFile : LVFile
 	{
 		public static LVFile Exported;
-		public DocFile() {}
-		protected DocFile(SerializationInfo info, StreamingContext ctxt) : base(info, ctxt) {}
 		public static LVFile ImportFile(string aFileName) { return new DocFile(); }
 		public static LVFile OpenOldFile(string aFileName) { return new DocFile(); }
 		public static void ExportFile(LVFile aFile, string aFileName) { Exported = aFile; }
