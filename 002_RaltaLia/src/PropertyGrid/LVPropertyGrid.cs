@@ -4,35 +4,26 @@
  * After each edit, and when another row is selected, LVCommonSettings.ResetValueChanged lets the
  * next edit be written.
  */
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace RaltaLia
 {
-	public class LVPropertyGrid : PropertyGrid
+	public class LVPropertyGrid : PropertyGrid, IMessageFilter
 	{
-		public LVPropertyGrid()
+		private const int WM_MOUSEWHEEL = 0x020A;
+
+		protected override void OnHandleCreated(EventArgs e)
 		{
-			foreach (Control control in Controls)
-				HookWheel(control);
+			base.OnHandleCreated(e);
+			Application.AddMessageFilter(this);
 		}
 
-		protected override void OnControlAdded(ControlEventArgs e)
+		protected override void OnHandleDestroyed(EventArgs e)
 		{
-			HookWheel(e.Control);
-			base.OnControlAdded(e);
-		}
-
-		private void HookWheel(Control control)
-		{
-			control.MouseWheel += new MouseEventHandler(Grid_MouseWheel);
-			control.ControlAdded += new ControlEventHandler(Child_ControlAdded);
-			foreach (Control child in control.Controls)
-				HookWheel(child);
-		}
-
-		private void Child_ControlAdded(object sender, ControlEventArgs e)
-		{
-			HookWheel(e.Control);
+			Application.RemoveMessageFilter(this);
+			base.OnHandleDestroyed(e);
 		}
 
 		protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e)
@@ -49,28 +40,40 @@ namespace RaltaLia
 			base.OnSelectedGridItemChanged(e);
 		}
 
-		private void Grid_MouseWheel(object sender, MouseEventArgs e)
+		/// <summary>
+		/// Takes the wheel messages of the grid and of its inner controls (the row list, the text
+		/// box being edited) before they scroll; true when the selected row took the notches.
+		/// </summary>
+		public bool PreFilterMessage(ref Message m)
 		{
+			if (m.Msg != WM_MOUSEWHEEL)
+				return false;
+			Control target = Control.FromHandle(m.HWnd);
+			if (target == null || (target != this && !Contains(target)))
+				return false;
+
 			PropertyBag bag = SelectedObject as PropertyBag;
 			GridItem item = SelectedGridItem;
 			if (bag == null || item == null || item.PropertyDescriptor == null || item.PropertyDescriptor.IsReadOnly)
-				return;
+				return false;
 			IPropertyEventReceiver receiver = item.PropertyDescriptor.Converter as IPropertyEventReceiver;
 			if (receiver == null)
-				return;
+				return false;
+			long wParam = m.WParam.ToInt64(), lParam = m.LParam.ToInt64();
+			int delta = (short)(wParam >> 16);
+			Point p = PointToClient(new Point((short)lParam, (short)(lParam >> 16)));
 			for (int i = 0; i < bag.Properties.Count; i++)
 			{
 				if (bag.Properties[i].Name == item.PropertyDescriptor.Name)
 				{
 					LVCommonSettings.ResetValueChanged();
-					receiver.MouseWheel(e.Delta / 120, e.X, e.Y, item.PropertyDescriptor, bag.Properties[i], ModifierKeys == Keys.Control);
+					receiver.MouseWheel(delta / 120, p.X, p.Y, item.PropertyDescriptor, bag.Properties[i], ModifierKeys == Keys.Control);
 					LVCommonSettings.ResetValueChanged();
-					if (e is HandledMouseEventArgs)
-						((HandledMouseEventArgs)e).Handled = true;
 					Refresh();
-					break;
+					return true;
 				}
 			}
+			return false;
 		}
 	}
 }

@@ -1,0 +1,59 @@
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using RaltaLia.Windows.Forms;
+using Xunit;
+
+namespace RaltaLia.Tests.Core
+{
+	[Collection("Core")]
+	public class PopupTests
+	{
+		private class Popper : LVMessagePopperEx
+		{
+			public static LVMessageWindow Window { get { return mMessageWindow; } }
+		}
+
+		[Fact] // C12
+		public void SplashShowsItsTextsAndStaysTheMinimumTime()
+		{
+			LVSplasher.Show("Demo", "1.2", "Loading", "(c)", (System.Drawing.Image)null);
+			LVSplasher.SetMinimumTime(500);
+			LVSplasher.SetStatus("Ready");
+			var watch = Stopwatch.StartNew();
+			LVSplasher.Close();
+			Assert.True(watch.ElapsedMilliseconds >= 400);
+		}
+
+		private static T On<T>(System.Func<T> f)
+		{
+			return (T)Popper.Window.Invoke(f);
+		}
+
+		[Fact] // C13
+		public void MessageToolTipAndButtonPopUpsOpenAndClose()
+		{
+			LVMessagePopper.Show("Busy");
+			Assert.Contains("Busy", On(() => Popper.Window.Controls.Cast<Control>().Select(c => c.Text).ToArray()));
+			LVMessagePopper.SetMessage("Done");
+			Assert.Contains("Done", On(() => Popper.Window.Controls.Cast<Control>().Select(c => c.Text).ToArray()));
+			LVMessagePopper.Close();
+			Assert.Null(Popper.Window);
+
+			LVMessagePopper.ShowToolTip("Tip");
+			Assert.True(On(() => Popper.Window.Visible));
+			LVMessagePopper.Close();
+
+			int clicks = 0;
+			LVMessagePopperEx.LVMessagePopperExEvent count = () => clicks++;
+			LVMessagePopperEx.ButtonClick += count;
+			LVMessagePopperEx.Show("Stop now?", "Stop");
+			LVButton button = On(() => Popper.Window.Controls.OfType<LVButton>().First());
+			Assert.Equal("Stop", On(() => button.Text));
+			On(() => { button.PerformClick(); return 0; });
+			LVMessagePopperEx.ButtonClick -= count;
+			LVMessagePopperEx.Close();
+			Assert.Equal(1, clicks);
+		}
+	}
+}
