@@ -18,7 +18,7 @@ namespace RaltaLia.Tests.CoreFixes
 
 	public class PlainDocFile : LVFile {}
 
-	[Collection("WinForms")]
+	[Collection("Core")]
 	public class FileFixTests
 	{
 		static string TempFile(string name)

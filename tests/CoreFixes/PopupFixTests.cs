@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
 {
-	[Collection("WinForms")]
+	[Collection("Core")]
 	public class PopupFixTests
 	{
 		class Popper : LVMessagePopper

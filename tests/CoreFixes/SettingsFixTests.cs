@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
 {
-	[Collection("WinForms")]
+	[Collection("Core")]
 	public class SettingsFixTests
 	{
 		[Fact] // G4
