@@ -146,13 +146,20 @@ namespace RaltaLia.Tests.Updater
 			using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"htmlfile\shell\open\command"))
 				key.SetValue("", "\"" + browser + "\" -nohome");
 
-			LVSoftwareUpdaterForm.OpenBrowser("file:///etc/hostname");
-			LVSoftwareUpdaterForm.OpenBrowser("javascript:alert(1)");
-			LVSoftwareUpdaterForm.OpenBrowser("http://127.0.0.1/download.zip");
+			try
+			{
+				LVSoftwareUpdaterForm.OpenBrowser("file:///etc/hostname");
+				LVSoftwareUpdaterForm.OpenBrowser("javascript:alert(1)");
+				LVSoftwareUpdaterForm.OpenBrowser("http://127.0.0.1/download.zip");
 
-			for (int i = 0; i < 50 && !File.Exists(opened); i++)
-				Thread.Sleep(100);
-			Thread.Sleep(500);
+				for (int i = 0; i < 50 && !File.Exists(opened); i++)
+					Thread.Sleep(100);
+				Thread.Sleep(500);
+			}
+			finally
+			{
+				Registry.ClassesRoot.DeleteSubKeyTree("htmlfile", false);
+			}
 			Assert.Equal(new[] { "http://127.0.0.1/download.zip" }, File.ReadAllLines(opened));
 		}
 	}
