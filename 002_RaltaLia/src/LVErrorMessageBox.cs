@@ -116,6 +116,9 @@ namespace RaltaLia
 
     private void button1_Click(object sender, System.EventArgs e)
     {
+      // Closing first ends a ShowDialog loop the normal way, so the windows it disabled are
+      // enabled again (Mono leaves them disabled when the box is only disposed).
+      this.Close();
       this.Dispose(true);
     }
 

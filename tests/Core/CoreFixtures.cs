@@ -49,7 +49,7 @@ namespace RaltaLia.Tests.Core
 
 	public static class Dialogs
 	{
-		/// <summary>Runs action on this thread and closes each error box it opens, returning their messages.</summary>
+		/// <summary>Runs action on this thread and presses OK on each error box it opens, returning their messages.</summary>
 		public static List<string> CloseErrorBoxes(Action action)
 		{
 			var messages = new List<string>();
@@ -59,7 +59,7 @@ namespace RaltaLia.Tests.Core
 				foreach (var box in Application.OpenForms.OfType<LVErrorMessageBox>().Where(f => f.Visible).ToList())
 				{
 					messages.Add(box.Message);
-					box.Close();
+					box.Controls.OfType<Button>().First().PerformClick();
 				}
 			};
 			timer.Start();

@@ -77,6 +77,7 @@ namespace RaltaLia.Tests.Core
 				var shown = Dialogs.CloseErrorBoxes(() => Row(bag, "!_Gain").SetValue(bag, 12f));
 				Assert.Equal(new[] { "The value must be between 0 and 10." }, shown);
 				Assert.Equal(7f, s[(int)DemoId.Gain].Value);
+				Assert.True(grid.FindForm().Enabled);
 			});
 		}
 
