@@ -78,6 +78,9 @@ namespace RaltaLia.Tests.Core
 				Assert.Equal(new[] { "The value must be between 0 and 10." }, shown);
 				Assert.Equal(7f, s[(int)DemoId.Gain].Value);
 				Assert.True(grid.FindForm().Enabled);
+				Application.DoEvents();
+				Row(bag, "!_Gain").SetValue(bag, 8f);
+				Assert.Equal(8f, s[(int)DemoId.Gain].Value);
 			});
 		}
 

@@ -13,6 +13,7 @@ namespace RaltaLia
 	public class LVPropertyGrid : PropertyGrid, IMessageFilter
 	{
 		private const int WM_MOUSEWHEEL = 0x020A;
+		private PropertyBag mBag;
 
 		protected override void OnHandleCreated(EventArgs e)
 		{
@@ -24,6 +25,26 @@ namespace RaltaLia
 		{
 			Application.RemoveMessageFilter(this);
 			base.OnHandleDestroyed(e);
+		}
+
+		protected override void OnSelectedObjectsChanged(EventArgs e)
+		{
+			if (mBag != null)
+				mBag.SetValue -= new PropertySpecEventHandler(Bag_SetValue);
+			mBag = SelectedObject as PropertyBag;
+			if (mBag != null)
+				mBag.SetValue += new PropertySpecEventHandler(Bag_SetValue);
+			base.OnSelectedObjectsChanged(e);
+		}
+
+		/// <summary>
+		/// A refused value raises no PropertyValueChanged, so the edit is also ended once the write
+		/// and its error box are over.
+		/// </summary>
+		private void Bag_SetValue(object sender, PropertySpecEventArgs e)
+		{
+			if (IsHandleCreated)
+				BeginInvoke(new MethodInvoker(LVCommonSettings.ResetValueChanged));
 		}
 
 		protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e)
