@@ -26,6 +26,7 @@ namespace RaltaLia.Tests.Core
 			LVApp.setLanguageToFile(app, "fr-FR");
 			LVApp.setLanguageToFile(app, "de-DE");
 			Assert.Equal("de-DE", LVApp.getLanguageFromFile(app));
+			Directory.Delete(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia Didactic"), app), true);
 		}
 
 		[Fact]
