@@ -49,13 +49,13 @@ namespace RaltaLia
 			mBottom = bottom;
 		}
 
-		public string Name { get { return mName; } set { mName = value; } }
+		public string Name { get { return mName; } }
 
 		public Type Type { get { return mType; } }
 
-		public string Category { get { return mCategory; } set { mCategory = value; } }
+		public string Category { get { return mCategory; } }
 
-		public string Description { get { return mDescription; } set { mDescription = value; } }
+		public string Description { get { return mDescription; } }
 
 		public object DefaultValue { get { return mDefaultValue; } }
 
@@ -68,8 +68,8 @@ namespace RaltaLia
 		/// </summary>
 		public Attribute[] Attributes { get { return mAttributes; } set { mAttributes = value; } }
 
-		public object Up { get { return mUp; } set { mUp = value; } }
+		public object Up { get { return mUp; } }
 
-		public object Bottom { get { return mBottom; } set { mBottom = value; } }
+		public object Bottom { get { return mBottom; } }
 	}
 }

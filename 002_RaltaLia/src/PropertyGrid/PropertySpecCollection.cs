@@ -10,7 +10,6 @@ namespace RaltaLia
 		public PropertySpec this[int index]
 		{
 			get { return (PropertySpec)List[index]; }
-			set { List[index] = value; }
 		}
 
 		public int Add(PropertySpec spec)

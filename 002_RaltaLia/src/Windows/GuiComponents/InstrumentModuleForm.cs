@@ -9,10 +9,6 @@ namespace RaltaLia.Windows.GuiComponents
 	/// </summary>
 	public class InstrumentModuleForm : Form
 	{
-		public InstrumentModuleForm() : base()
-		{
-		}
-
 		public virtual void GetTableSetting(ref string instrument, ref string instrumentName, ref ArrayList setting)
 		{
 		}
