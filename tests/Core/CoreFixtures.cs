@@ -49,17 +49,27 @@ namespace RaltaLia.Tests.Core
 
 	public static class Dialogs
 	{
-		/// <summary>Runs action on this thread and presses OK on each error box it opens, returning their messages.</summary>
+		/// <summary>Runs action on this thread and closes each error box (pressing OK) and message box it
+		/// opens, returning the error boxes' messages and the message boxes' captions.</summary>
 		public static List<string> CloseErrorBoxes(Action action)
 		{
 			var messages = new List<string>();
+			var before = Application.OpenForms.Cast<Form>().ToList();
 			var timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				foreach (var box in Application.OpenForms.OfType<LVErrorMessageBox>().Where(f => f.Visible).ToList())
+				foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && !before.Contains(f)).ToList())
 				{
-					messages.Add(box.Message);
-					box.Controls.OfType<Button>().First().PerformClick();
+					if (f is LVErrorMessageBox box)
+					{
+						messages.Add(box.Message);
+						box.Controls.OfType<Button>().First().PerformClick();
+					}
+					else if (f.GetType().DeclaringType == typeof(MessageBox))
+					{
+						messages.Add(f.Text);
+						f.Close();
+					}
 				}
 			};
 			timer.Start();

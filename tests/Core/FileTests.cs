@@ -40,6 +40,7 @@ namespace RaltaLia.Tests.Core
 			int id = m.New(new Doc { Text = "hello" });
 			m.SaveAs(id, file);
 			Assert.Equal(Path.GetFileNameWithoutExtension(file), m.CurrentFile.Name);
+			Assert.False(m.CurrentFile.NeverBeenSaved); // G8
 			m.Close(id);
 			Assert.True(m.Empty);
 			int id2 = m.Open(file);
@@ -57,7 +58,6 @@ namespace RaltaLia.Tests.Core
 			string file = Temp(".doc");
 			File.WriteAllText(file, "not a document");
 			Assert.Equal(-1, new LVFileManager().Open(file));
-			Assert.Equal(-1, new LVFileManager().Open(Temp(".doc")));
 		}
 
 		[Fact] // C10

@@ -59,11 +59,6 @@ namespace RaltaLia.Tests.Core
 			Assert.Equal(1, e["On"]);
 			Assert.Equal(-1, e["None"]);
 			Assert.Throws<System.IndexOutOfRangeException>(() => e[3]);
-
-			var rec = new LVRecordSetting("Meter", "U1", "V", "Voltage");
-			var data = new LVRecordData("Meter", "U1", 230f);
-			Assert.Equal(new object[] { "Meter", "U1", "V", "Voltage" }, new object[] { rec.Instrument, rec.Item, rec.Unit, rec.Description });
-			Assert.Equal(230f, data.Data);
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace RaltaLia.Tests.Core
 	[Collection("Core")]
 	public class NetTests
 	{
-		private static int FreePort()
+		internal static int FreePort()
 		{
 			var l = new TcpListener(IPAddress.Loopback, 0);
 			l.Start();
@@ -25,7 +25,6 @@ namespace RaltaLia.Tests.Core
 			for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(50);
 		}
 
-		// The server is left running: stopping it is issue 4's G16.
 		[Fact] // C14, C15
 		public void ServerAndClientExchangeDataBothWays()
 		{

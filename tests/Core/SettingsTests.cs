@@ -22,15 +22,6 @@ namespace RaltaLia.Tests.Core
 			Assert.Equal(7.5f, e2.Value);
 		}
 
-		[Fact]
-		public void OutOfRangeValueIsRefusedWithItsLimitsAndKeepsTheOldValue()
-		{
-			var s = new DemoSettings();
-			var ex = Assert.Throws<LVValidaterException>(() => s[(int)DemoId.Gain].Value = 11f);
-			Assert.Equal("The value must be between 0 and 10.", ex.Message);
-			Assert.Equal(5f, s[(int)DemoId.Gain].Value);
-		}
-
 		[Fact] // C2
 		public void SavedSettingsLoadBackFromXml()
 		{

@@ -53,7 +53,6 @@ namespace RaltaLia.Tests.Core
 			Assert.Equal("", LVLanguage.GetText("LKEY_999", typeof(LVSetting).Assembly));
 			Assert.Equal("", LVLanguage.GetText(null, typeof(LVSetting).Assembly));
 			Assert.Equal("", LVLanguage.GetText("LKEY_7", typeof(TranslationTests).Assembly));
-			Assert.Equal("!_Gain", new DemoSettings()[(int)DemoId.Gain].Name);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using RaltaLia.Tests.Core;
 using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
@@ -37,15 +38,6 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(1, manager.Open(path));
 		}
 
-		[Fact] // G8
-		public void SaveAsClearsNeverBeenSaved()
-		{
-			LVFileManager manager = new LVFileManager();
-			int id = manager.New(new DocFile());
-			manager.SaveAs(id, TempFile("a.doc"));
-			Assert.False(manager[id].NeverBeenSaved);
-		}
-
 		[Fact] // G9
 		public void ImportAndOpenObsoleteFindInheritedReaders()
 		{
@@ -70,7 +62,7 @@ namespace RaltaLia.Tests.CoreFixes
 		{
 			LVFileManager manager = new LVFileManager();
 			manager.New(new PlainDocFile());
-			string[] shown = MessageBoxWatch.Run(() => manager.Export(0, "out.txt", typeof(PlainDocFile)));
+			var shown = Dialogs.CloseErrorBoxes(() => manager.Export(0, "out.txt", typeof(PlainDocFile)));
 			Assert.Single(shown);
 		}
 
@@ -85,7 +77,7 @@ namespace RaltaLia.Tests.CoreFixes
 		[Fact] // G24
 		public void FileNotFoundCaptionComesFromTheCoreTable()
 		{
-			string[] shown = MessageBoxWatch.Run(() => LVFileManager.IsFileExists(TempFile("none.doc"), true));
+			var shown = Dialogs.CloseErrorBoxes(() => LVFileManager.IsFileExists(TempFile("none.doc"), true));
 			Assert.Equal(RaltaLia.Localization.LVLanguage.GetText("LKEY_1", typeof(LVFile).Assembly), shown[0]);
 		}
 

@@ -3,21 +3,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using RaltaLia.Net;
+using RaltaLia.Tests.Core;
 using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
 {
 	public class TcpFixTests
 	{
-		static int FreePort()
-		{
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
-		}
-
 		static Socket ConnectedSocket(int port)
 		{
 			Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -29,7 +21,7 @@ namespace RaltaLia.Tests.CoreFixes
 		[Fact] // G17
 		public void ServerHandsTheReceivedLength()
 		{
-			int port = FreePort();
+			int port = NetTests.FreePort();
 			int count = -1;
 			ManualResetEvent received = new ManualResetEvent(false);
 			LVTcpServer server = new LVTcpServer(2, (o, e) => { count = e.ByteCount; received.Set(); }, s => {}, (o, e) => {});
@@ -45,7 +37,7 @@ namespace RaltaLia.Tests.CoreFixes
 		[Fact] // G16
 		public void StopEndsTheServerAndTheProcessLives()
 		{
-			int port = FreePort();
+			int port = NetTests.FreePort();
 			ManualResetEvent accepted = new ManualResetEvent(false);
 			LVTcpServer server = new LVTcpServer(2, (o, e) => {}, s => accepted.Set(), (o, e) => {});
 			server.Start("127.0.0.1", port);
@@ -62,7 +54,7 @@ namespace RaltaLia.Tests.CoreFixes
 		[Fact] // G18
 		public void ClientOverTheMaximumIsClosed()
 		{
-			int port = FreePort();
+			int port = NetTests.FreePort();
 			ManualResetEvent refused = new ManualResetEvent(false);
 			LVTcpServer server = new LVTcpServer(1, (o, e) => {}, s => {}, (o, e) => refused.Set());
 			server.Start("127.0.0.1", port);
@@ -81,7 +73,7 @@ namespace RaltaLia.Tests.CoreFixes
 		{
 			ManualResetEvent error = new ManualResetEvent(false);
 			LVTcpClient client = new LVTcpClient(64, (o, e) => {}, (o, e) => error.Set());
-			client.Connect("127.0.0.1", FreePort());
+			client.Connect("127.0.0.1", NetTests.FreePort());
 			Assert.True(error.WaitOne(3000));
 		}
 

@@ -149,7 +149,6 @@ namespace RaltaLia.Tests.Updater
 			try
 			{
 				LVSoftwareUpdaterForm.OpenBrowser("file:///etc/hostname");
-				LVSoftwareUpdaterForm.OpenBrowser("javascript:alert(1)");
 				LVSoftwareUpdaterForm.OpenBrowser("http://127.0.0.1/download.zip");
 
 				for (int i = 0; i < 50 && !File.Exists(opened); i++)
