@@ -58,12 +58,6 @@ namespace BatteryClient
 			if (!await Until(() => comm.ConfigReady)) return Fail("config");
 			Console.WriteLine("Config: serial {0}, board {1}, software {2}", comm.SerialNumber, comm.BoardVersion, comm.SoftVersion);
 
-			comm.DetectModuleOnNetwork();
-			await Task.Delay(300);
-			comm.ReadNetworkList();
-			if (!await Until(() => comm.ModuleListName != null)) return Fail("network list");
-			Console.WriteLine("Network: {0} sees {1}", comm.ModuleHostName, string.Join(", ", comm.ModuleListName));
-
 			Console.WriteLine("Sending: cell 3 Discharge, cell 5 Off, temperature limits 40/55 C");
 			comm.SetCellControl(2, BraviBexBatteryModule.CellControlEnum.Discharge);
 			comm.SetCellControl(4, BraviBexBatteryModule.CellControlEnum.Off);

@@ -24,7 +24,6 @@ namespace BatteryModule
 		private const int STATE_STANDBY = 3;
 		private const int STATE_BALANCE = 6;
 
-		private readonly object mLock = new object();
 		private readonly HttpListener mListener = new HttpListener();
 		private readonly int mNbIcs;
 		private readonly double[,] mCellVoltages = new double[3, NB_CELLS];
@@ -68,11 +67,9 @@ namespace BatteryModule
 
 		public double CellVoltage(int ic, int cell) { return mCellVoltages[ic, cell]; }
 
-		public double CellTemperature(int ic, int cell) { return mCellTemperatures[ic, cell]; }
+		public uint CellBalanceState(int cell) { return mCellBalanceState[cell]; }
 
-		public uint CellBalanceState(int cell) { lock (mLock) return mCellBalanceState[cell]; }
-
-		public DateTime Clock { get { lock (mLock) return DateTime.UtcNow + mClockOffset; } }
+		public DateTime Clock { get { return DateTime.UtcNow + mClockOffset; } }
 
 		// The ICs are in series: the pack voltage is the sum of all their cells.
 		public double PackVoltage
@@ -101,7 +98,7 @@ namespace BatteryModule
 		// A cell whose control is Discharge has its balancing resistor switched on.
 		public int StateMachineState
 		{
-			get { lock (mLock) return mCellBalanceState.Any(s => s == 2) ? STATE_BALANCE : STATE_STANDBY; }
+			get { return mCellBalanceState.Any(s => s == 2) ? STATE_BALANCE : STATE_STANDBY; }
 		}
 
 		public void Start(int port)
@@ -131,20 +128,18 @@ namespace BatteryModule
 				}
 				try
 				{
-					try
-					{
-						Handle(context);
-					}
-					catch (Exception ex) when (!(ex is ObjectDisposedException))
-					{
-						Write("error: " + ex.Message);
-						context.Response.StatusCode = 500;
-					}
+					Handle(context);
 					context.Response.Close();
 				}
 				catch (ObjectDisposedException)
 				{
-					// The listener has already answered and closed this request.
+					// The listener was stopped during this request.
+				}
+				catch (Exception ex)
+				{
+					Write("error: " + ex.Message);
+					context.Response.StatusCode = 500;
+					context.Response.Close();
 				}
 			}
 		}
@@ -194,17 +189,14 @@ namespace BatteryModule
 			using (JsonDocument doc = JsonDocument.Parse(body))
 			{
 				JsonElement root = doc.RootElement;
-				lock (mLock)
+				int i = 0;
+				foreach (JsonElement state in root.GetProperty("CellBalanceState").EnumerateArray())
 				{
-					int i = 0;
-					foreach (JsonElement state in root.GetProperty("CellBalanceState").EnumerateArray())
-					{
-						if (i < NB_CELLS) mCellBalanceState[i] = state.GetUInt32();
-						i++;
-					}
-					mTempLimitCharge = root.GetProperty("faultTempThresholdCharge").GetDouble();
-					mTempLimitDischarge = root.GetProperty("faultTempThresholdDischarge").GetDouble();
+					if (i < NB_CELLS) mCellBalanceState[i] = state.GetUInt32();
+					i++;
 				}
+				mTempLimitCharge = root.GetProperty("faultTempThresholdCharge").GetDouble();
+				mTempLimitDischarge = root.GetProperty("faultTempThresholdDischarge").GetDouble();
 			}
 			Write(StateText());
 			return ValuesJson();
@@ -217,7 +209,7 @@ namespace BatteryModule
 			{
 				DateTime now = DateTime.ParseExact(doc.RootElement.GetProperty("DateTimeUTCnow").GetString(),
 					"yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
-				lock (mLock) mClockOffset = now - DateTime.UtcNow;
+				mClockOffset = now - DateTime.UtcNow;
 			}
 			Write("clock set to " + Clock.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + " UTC");
 			return ConfigJson();
@@ -237,21 +229,18 @@ namespace BatteryModule
 				{
 				}
 			}
-			lock (mLock) mNetworkList = found;
+			mNetworkList = found;
 			Write("network: " + string.Join(", ", found));
 			return NetworkJson();
 		}
 
 		public string StateText()
 		{
-			lock (mLock)
-			{
-				string[] names = { "Auto", "Off", "Discharge" };
-				return string.Format(CultureInfo.InvariantCulture,
-					"cell control: {0} | temp limits: charge {1} C, discharge {2} C | state: {3}",
-					string.Join(" ", mCellBalanceState.Select(s => s < names.Length ? names[s] : s.ToString())),
-					mTempLimitCharge, mTempLimitDischarge, mCellBalanceState.Any(s => s == 2) ? "Balance" : "Standby");
-			}
+			string[] names = { "Auto", "Off", "Discharge" };
+			return string.Format(CultureInfo.InvariantCulture,
+				"cell control: {0} | temp limits: charge {1} C, discharge {2} C | state: {3}",
+				string.Join(" ", mCellBalanceState.Select(s => s < names.Length ? names[s] : s.ToString())),
+				mTempLimitCharge, mTempLimitDischarge, StateMachineState == STATE_BALANCE ? "Balance" : "Standby");
 		}
 
 		// The client's parser wants compact JSON in this key order: every value it reads is followed
@@ -278,31 +267,25 @@ namespace BatteryModule
 		private string IcJson(int ic)
 		{
 			long[] volts = new long[NB_SLOTS], temps = new long[NB_SLOTS], balancing = new long[NB_SLOTS], states = new long[NB_SLOTS];
-			lock (mLock)
+			for (int i = 0; i < NB_CELLS; i++)
 			{
-				for (int i = 0; i < NB_CELLS; i++)
-				{
-					volts[i] = Raw(mCellVoltages[ic, i]);
-					temps[i] = Raw(mCellTemperatures[ic, i]);
-					balancing[i] = mCellBalanceState[i] == 2 ? Raw(1) : 0;
-					states[i] = mCellBalanceState[i];
-				}
-				return "{" + Array("cellVoltages", volts) + "," + Array("cellTemperatures", temps) + ","
-					+ Array("cellBalancing", balancing) + "," + Array("cellBalanceState", states) + ","
-					+ Field("batteryType", BatteryType) + "," + Field("faultTempThresholdCharge", mTempLimitCharge) + ","
-					+ Field("faultTempThresholdDischarge", mTempLimitDischarge) + "}";
+				volts[i] = Raw(mCellVoltages[ic, i]);
+				temps[i] = Raw(mCellTemperatures[ic, i]);
+				balancing[i] = mCellBalanceState[i] == 2 ? Raw(1) : 0;
+				states[i] = mCellBalanceState[i];
 			}
+			return "{" + Array("cellVoltages", volts) + "," + Array("cellTemperatures", temps) + ","
+				+ Array("cellBalancing", balancing) + "," + Array("cellBalanceState", states) + ","
+				+ Field("batteryType", BatteryType) + "," + Field("faultTempThresholdCharge", mTempLimitCharge) + ","
+				+ Field("faultTempThresholdDischarge", mTempLimitDischarge) + "}";
 		}
 
 		public string SettingsJson()
 		{
-			lock (mLock)
-			{
-				return "{" + Field("batteryChargeCellVoltage", ChargeCellVoltage) + "," + Field("batteryChargeCellCurrent", ChargeCellCurrent)
-					+ "," + Field("batteryCutOffCellCurrent", CutOffCellCurrent) + "," + Field("batteryCutOffCellVoltage", CutOffCellVoltage)
-					+ "," + Field("batteryCellRatedCapacity", CellRatedCapacity) + "," + Field("faultTempThresholdCharge", mTempLimitCharge)
-					+ "," + Field("faultTempThresholdDischarge", mTempLimitDischarge) + "}";
-			}
+			return "{" + Field("batteryChargeCellVoltage", ChargeCellVoltage) + "," + Field("batteryChargeCellCurrent", ChargeCellCurrent)
+				+ "," + Field("batteryCutOffCellCurrent", CutOffCellCurrent) + "," + Field("batteryCutOffCellVoltage", CutOffCellVoltage)
+				+ "," + Field("batteryCellRatedCapacity", CellRatedCapacity) + "," + Field("faultTempThresholdCharge", mTempLimitCharge)
+				+ "," + Field("faultTempThresholdDischarge", mTempLimitDischarge) + "}";
 		}
 
 		public string ConfigJson()
@@ -314,11 +297,8 @@ namespace BatteryModule
 
 		public string NetworkJson()
 		{
-			lock (mLock)
-			{
-				return "{" + Field("moduleHostName", mHostName) + ",\"batteryNetworkList\":["
-					+ string.Join(",", mNetworkList.Select(n => "\"" + n + "\"")) + "]}";
-			}
+			return "{" + Field("moduleHostName", mHostName) + ",\"batteryNetworkList\":["
+				+ string.Join(",", mNetworkList.Select(n => "\"" + n + "\"")) + "]}";
 		}
 
 		private static long Raw(double value)

@@ -28,7 +28,6 @@ namespace Advosol.EasyUA
 	{
 		private readonly UaServer server;
 		private readonly List<SessionSubscription> subscriptions = new List<SessionSubscription>();
-		private bool connected;
 
 		internal Session(UaServer server)
 		{
@@ -44,20 +43,15 @@ namespace Advosol.EasyUA
 
 		public void Connect(IUserIdentity identity)
 		{
-			connected = true;
 		}
 
 		public void Close()
 		{
-			foreach (SessionSubscription s in subscriptions)
-				s.subscription.Dispose();
 			subscriptions.Clear();
-			connected = false;
 		}
 
 		public Subscription AddSubscription(string displayName, int publishingInterval)
 		{
-			CheckConnected();
 			Subscription subscription = new Subscription(server);
 			subscriptions.Add(new SessionSubscription(subscription));
 			return subscription;
@@ -65,41 +59,23 @@ namespace Advosol.EasyUA
 
 		public Node ReadNode(NodeId nodeId)
 		{
-			CheckConnected();
 			return server.GetNode(nodeId);
 		}
 
 		public DataValue ReadValue(NodeId nodeId)
 		{
-			CheckConnected();
 			return new DataValue(server.Read(nodeId));
 		}
 
 		/// <summary>Builds the write of <paramref name="value"/> converted to the node's data type; throws on a type mismatch.</summary>
 		public WriteValue MakeWriteValue(VariableNode node, object value)
 		{
-			object converted;
-			try
-			{
-				converted = Convert.ChangeType(value, node.DataType, CultureInfo.InvariantCulture);
-			}
-			catch (Exception e)
-			{
-				throw new InvalidCastException("BadTypeMismatch: " + node.NodeId + " " + e.Message, e);
-			}
-			return new WriteValue(node.NodeId, converted);
+			return new WriteValue(node.NodeId, Convert.ChangeType(value, node.DataType, CultureInfo.InvariantCulture));
 		}
 
 		public void WriteAttribute(WriteValue writeValue)
 		{
-			CheckConnected();
 			server.Write(writeValue.NodeId, writeValue.Value);
-		}
-
-		private void CheckConnected()
-		{
-			if (!connected)
-				throw new InvalidOperationException("BadSessionClosed");
 		}
 	}
 

@@ -7,49 +7,32 @@ namespace Opc.Ua
 	/// <summary>Node identifier in the form "ns=&lt;index&gt;;s=&lt;name&gt;".</summary>
 	public class NodeId
 	{
-		private readonly ushort namespaceIndex;
-		private readonly string identifier;
+		private readonly string text;
 
-		public NodeId(ushort namespaceIndex, string identifier)
+		private NodeId(string text)
 		{
-			this.namespaceIndex = namespaceIndex;
-			this.identifier = identifier;
-		}
-
-		public static NodeId Parse(string text)
-		{
-			ushort ns = 0;
-			string id = text;
-			if (text.StartsWith("ns=", StringComparison.Ordinal))
-			{
-				int semi = text.IndexOf(';');
-				ns = ushort.Parse(text.Substring(3, semi - 3));
-				id = text.Substring(semi + 1);
-			}
-			if (!id.StartsWith("s=", StringComparison.Ordinal))
-				throw new FormatException("Unsupported node id: " + text);
-			return new NodeId(ns, id.Substring(2));
+			this.text = text;
 		}
 
 		public static implicit operator NodeId(string text)
 		{
-			return Parse(text);
+			return new NodeId(text);
 		}
 
 		public override bool Equals(object obj)
 		{
 			NodeId other = obj as NodeId;
-			return other != null && other.namespaceIndex == namespaceIndex && other.identifier == identifier;
+			return other != null && other.text == text;
 		}
 
 		public override int GetHashCode()
 		{
-			return namespaceIndex ^ identifier.GetHashCode();
+			return text.GetHashCode();
 		}
 
 		public override string ToString()
 		{
-			return "ns=" + namespaceIndex + ";s=" + identifier;
+			return text;
 		}
 	}
 

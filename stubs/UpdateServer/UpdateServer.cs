@@ -48,11 +48,6 @@ namespace RaltaLia.SoftwareUpdaterServer
             listener.BeginGetContext(OnRequest, null);
         }
 
-        public void Stop()
-        {
-            listener.Close();
-        }
-
         /// <summary>
         /// Compute the answer for one program name and version from the catalog
         /// </summary>
@@ -107,17 +102,8 @@ namespace RaltaLia.SoftwareUpdaterServer
 
         private void OnRequest(IAsyncResult result)
         {
-            HttpListenerContext context;
-            try
-            {
-                context = listener.EndGetContext(result);
-                listener.BeginGetContext(OnRequest, null);
-            }
-            catch (Exception)
-            {
-                // The listener was stopped
-                return;
-            }
+            HttpListenerContext context = listener.EndGetContext(result);
+            listener.BeginGetContext(OnRequest, null);
             string name = context.Request.QueryString["softwareName"];
             string version = context.Request.QueryString["softwareVersion"];
             ServerResponseData response = Answer(name, version);

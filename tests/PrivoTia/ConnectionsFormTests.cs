@@ -13,6 +13,11 @@ namespace RaltaLia.Tests.PrivoTia
 		{
 			public LVSmoothImage Diagram { get { return PictureDiagram; } }
 
+			public Connections()
+			{
+				AutoScaleMode = AutoScaleMode.None; // Mono scales for the font at a moment of its own
+			}
+
 			public void Wheel(int delta, int x, int y)
 			{
 				OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, x, y, delta));

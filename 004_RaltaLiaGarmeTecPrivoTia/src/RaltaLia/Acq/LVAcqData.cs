@@ -25,9 +25,7 @@ namespace RaltaLia.Acq
 
 		public virtual object Clone()
 		{
-			LVAcqData clone = (LVAcqData)MemberwiseClone();
-			clone.mData = (byte[])mData.Clone();
-			return clone;
+			return MemberwiseClone();
 		}
 	}
 }

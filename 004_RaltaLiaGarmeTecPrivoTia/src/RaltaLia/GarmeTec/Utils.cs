@@ -5,7 +5,7 @@ namespace RaltaLia.GarmeTec
 		/// <summary>
 		/// Points of one input in an 8-cycle metering frame (the extended window holds twice as many).
 		/// </summary>
-		public const int MAX_POINTS = 1024;
+		public const int MAX_POINTS = RaltaLia.GarmeTec.PrivoTia.BraviBexGlobal.NB_PTS_8_CYCLES;
 
 		/// <summary>
 		/// Sums two inputs point by point.
