@@ -1,5 +1,5 @@
 /*
- * A tool window without a control box that shows one centred label, used by LVMessagePopper as
+ * A sizable window without a caption or control box that shows one centred label, used by LVMessagePopper as
  * either a message or a tooltip. The type given at construction decides the behaviour. A tooltip
  * resizes itself to its text and moves next to the cursor whenever it becomes visible.
  * SetMaxExposure can arm a timer that closes the tooltip through LVMessagePopper.Close. WndProc
@@ -150,7 +150,7 @@ namespace RaltaLia
 			this.ClientSize = new System.Drawing.Size(440, 64);
 			this.ControlBox = false;
 			this.Controls.Add(this.mMessageLabel);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "LVMessageWindow";

@@ -315,7 +315,6 @@ namespace RaltaLia
 			// 
 			// LVSplashScreen
 			// 
-			this.AutoScaleBaseSize = new Size(5, 13);
 			this.BackColor = SystemColors.Control;
 			this.ClientSize = new Size(530, 298);
 			this.ControlBox = false;

@@ -51,11 +51,15 @@ namespace RaltaLia.Tests.Core
 			return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
 		}
 
-		private static void Wheel(LVPropertyGrid grid, string label, int notches)
+		private static void Select(LVPropertyGrid grid, string label)
 		{
 			GridItem root = grid.SelectedGridItem;
 			while (root.Parent != null) root = root.Parent;
 			grid.SelectedGridItem = Find(root, label);
+		}
+
+		private static void Wheel(LVPropertyGrid grid, int notches)
+		{
 			Control view = All(grid).First(c => c.GetType().Name.EndsWith("GridView"));
 			Message m = Message.Create(view.Handle, 0x020A, (IntPtr)(notches * 120 << 16), IntPtr.Zero);
 			Assert.True(grid.PreFilterMessage(ref m));
@@ -121,14 +125,19 @@ namespace RaltaLia.Tests.Core
 			PropertyBag bag = s.Bag();
 			WithGrid(bag, grid =>
 			{
-				Wheel(grid, "!_Gain", 1);
-				Wheel(grid, "!_Gain", 2);
-				Assert.Equal(5.3f, (float)s[(int)DemoId.Gain].Value, 3);
+				Select(grid, "!_Gain"); // the second row: Count sorts first
+				for (int i = 1; i <= 3; i++)
+				{
+					Wheel(grid, 1);
+					Assert.Equal(5f + i / 10f, (float)s[(int)DemoId.Gain].Value, 3);
+					Assert.Equal(3, s[(int)DemoId.Count].Value);
+				}
 
 				s[(int)DemoId.Count].Value = 10;
-				Wheel(grid, "!_Count", 1);
+				Select(grid, "!_Count");
+				Wheel(grid, 1);
 				Assert.Equal(0, s[(int)DemoId.Count].Value);
-				Wheel(grid, "!_Count", -1);
+				Wheel(grid, -1);
 				Assert.Equal(10, s[(int)DemoId.Count].Value);
 			});
 		}

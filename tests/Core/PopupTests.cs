@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using RaltaLia.Windows.Forms;
 using Xunit;
@@ -20,6 +21,13 @@ namespace RaltaLia.Tests.Core
 			LVSplasher.Show("Demo", "1.2", "Loading", "(c)", (System.Drawing.Image)null);
 			LVSplasher.SetMinimumTime(500);
 			LVSplasher.SetStatus("Ready");
+			var splash = (Form)typeof(LVSplasher).GetField("mSplashScreen", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			foreach (string name in new[] { "mAppVersion", "mAppCopyright" })
+			{
+				Control label = (Control)splash.Invoke(new System.Func<Control>(() => splash.Controls[name]));
+				Assert.EndsWith(name == "mAppVersion" ? "1.2" : "(c)", label.Text);
+				Assert.True((bool)splash.Invoke(new System.Func<bool>(() => splash.ClientRectangle.Contains(label.Bounds))), name + " " + label.Bounds);
+			}
 			var watch = Stopwatch.StartNew();
 			LVSplasher.Close();
 			Assert.True(watch.ElapsedMilliseconds >= 400);
@@ -40,8 +48,13 @@ namespace RaltaLia.Tests.Core
 			LVMessagePopper.Close();
 			Assert.Null(Popper.Window);
 
-			LVMessagePopper.ShowToolTip("Tip");
+			LVMessagePopper.ShowToolTip("A longer tip");
 			Assert.True(On(() => Popper.Window.Visible));
+			Assert.True(On(() =>
+			{
+				Label text = Popper.Window.Controls.OfType<Label>().First();
+				return Popper.Window.ClientRectangle.Contains(new System.Drawing.Rectangle(text.Location, TextRenderer.MeasureText(text.Text, text.Font)));
+			}));
 			LVMessagePopper.Close();
 
 			int clicks = 0;

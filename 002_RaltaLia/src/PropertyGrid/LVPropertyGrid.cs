@@ -91,10 +91,30 @@ namespace RaltaLia
 					receiver.MouseWheel(delta / 120, p.X, p.Y, item.PropertyDescriptor, bag.Properties[i], ModifierKeys == Keys.Control);
 					LVCommonSettings.ResetValueChanged();
 					Refresh();
+					GridItem root = SelectedGridItem;
+					while (root.Parent != null)
+						root = root.Parent;
+					SelectedGridItem = FindItem(root, item.PropertyDescriptor.Name);
 					return true;
 				}
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// The row of that property under item: Refresh builds the rows again (and under Mono selects the first).
+		/// </summary>
+		private static GridItem FindItem(GridItem item, string name)
+		{
+			if (item.PropertyDescriptor != null && item.PropertyDescriptor.Name == name)
+				return item;
+			foreach (GridItem child in item.GridItems)
+			{
+				GridItem found = FindItem(child, name);
+				if (found != null)
+					return found;
+			}
+			return null;
 		}
 	}
 }
