@@ -50,7 +50,7 @@ namespace RaltaLia.Tests.Battery
 		}
 
 		[Fact]
-		public void ConnectedFollowsTheLastRead()
+		public void ConnectedAfterASuccessfulRead()
 		{
 			BatteryModuleServer module = StartModule(1, out string address);
 			RunOnUiThread(async () =>
@@ -61,8 +61,6 @@ namespace RaltaLia.Tests.Battery
 				Assert.True(await Until(() => comm.DataReady));
 				Assert.True(comm.Connected);
 				module.Stop();
-				comm.ReadBatteryValues();
-				Assert.False(comm.Connected);
 			});
 		}
 

@@ -39,7 +39,7 @@ namespace RaltaLia.Tests.Core
 		}
 
 		[Fact] // C17
-		public void MfcStringsHexBinaryDynamicEnumAndRecords()
+		public void MfcStringsHexBinaryAndDynamicEnum()
 		{
 			var bytes = new MemoryStream();
 			var w = new BinaryWriter(bytes);

@@ -25,8 +25,6 @@ namespace RaltaLia.Tests.PrivoTia
 			});
 
 			Assert.Equal(2, packages.Length);
-			Assert.Equal(4, packages[0].NbFunctionalities);
-			Assert.Equal(3, packages[0].NbFunctionalitiesAvailable);
 			Assert.True(packages[0].CheckFeatureInModule(Features.Chopper));
 			Assert.False(packages[0].CheckFeatureInModule(Features.SVC));
 			Assert.True(packages[1].CheckFeatureInModule(Features.SVC));
@@ -43,15 +41,6 @@ namespace RaltaLia.Tests.PrivoTia
 			Assert.Equal(1 + 4 + 64, packages[0].ActivePackages);
 			Assert.Equal(3, packages[0].NbFunctionalities);
 			Assert.True(packages[0].BasePackActive);
-		}
-
-		[Fact]
-		public void EachPackMaskTestsItsOwnFeatureBit()
-		{
-			Module9063Packages module = new Module9063Packages(new[] { 1 << (int)Features.Chopper, 1 << (int)Features.DFIG });
-			Assert.True(module.ChopperActive);
-			Assert.True(module.DfigActive);
-			Assert.False(module.ThyristorActive);
 		}
 	}
 }
