@@ -24,23 +24,11 @@ namespace RaltaLia
 				mFileName += ".xml";
 		}
 
-		public string FileName { get { return mFileName; } }
-
 		public object Open()
 		{
 			mDoc = new XmlDocument();
 			if (File.Exists(mFileName))
-			{
-				try
-				{
-					mDoc.Load(mFileName);
-				}
-				catch (XmlException)
-				{
-					// A damaged file is started again.
-					mDoc = new XmlDocument();
-				}
-			}
+				mDoc.Load(mFileName);
 			if (mDoc.DocumentElement == null)
 				mDoc.AppendChild(mDoc.CreateElement("Settings"));
 			return mDoc;

@@ -5,8 +5,5 @@ namespace RaltaLia.Settings
 	/// </summary>
 	public class Setting
 	{
-		public Setting()
-		{
-		}
 	}
 }

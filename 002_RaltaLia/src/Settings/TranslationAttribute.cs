@@ -8,17 +8,8 @@ namespace RaltaLia.Settings
 	[AttributeUsage(AttributeTargets.Field)]
 	public class TranslationAttribute : Attribute
 	{
-		private string mResourceBaseName;
-		private string mKey;
-
 		public TranslationAttribute(string resourceBaseName, string key)
 		{
-			mResourceBaseName = resourceBaseName;
-			mKey = key;
 		}
-
-		public string ResourceBaseName { get { return mResourceBaseName; } }
-
-		public string Key { get { return mKey; } }
 	}
 }
