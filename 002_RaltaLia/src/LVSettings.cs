@@ -60,7 +60,8 @@ namespace RaltaLia
 			set
 			{
 				LVSetting s = GetSetting(category, name);
-				if (s != null) mSettings[s.Id] = value;
+				if (s != null)
+					mSettings[s.Id] = value;
 			}
 		}
 

@@ -79,7 +79,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
             // periodes calculation
             LVInstrumentsCalcul IC = new LVInstrumentsCalcul(data1);
             SetParameters(ref IC, data1);
-            if (IC.NbPeriods <= 0) return 0;
+            if (IC.NbPeriods <= 0)
+            {
+                return 0;
+            }
 
             // Imaginary voltages due to 120° delays between the phase and applications of Fortescue method in equations.
                         

@@ -1600,7 +1600,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			LVMeteringCalcul lvAcqCalcul = new LVMeteringCalcul(this.samplingWindow);
 			int analogOffset;
 
-			if (function == (int)TorqueFunction.None) return 0;
+			if (function == (int)TorqueFunction.None)
+			{
+				return 0;
+			}
 			if (mode == PmMode.C)
 			{
 				analogOffset = -7;
@@ -1650,7 +1653,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		/// </summary>
 		public virtual double CalculRatio(int function, int mode)
 		{
-			if (function == (int)RatioFunction.None) return 0;
+			if (function == (int)RatioFunction.None)
+			{
+				return 0;
+			}
 			int analogOffset = -7;
 			LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.GetAnalogInput(function - analogOffset));
 			return dataCalcul.CalculDC();
@@ -1661,7 +1667,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		/// </summary>
 		public virtual double CalculPhaseAngle(int function, int mode)
 		{
-			if (function == (int)PhaseAngleFunction.None) return 0;
+			if (function == (int)PhaseAngleFunction.None)
+			{
+				return 0;
+			}
 			int analogOffset = -7;
 			LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.GetAnalogInput(function - analogOffset));
 			return dataCalcul.CalculDC();

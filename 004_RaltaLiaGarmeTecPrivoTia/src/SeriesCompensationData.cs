@@ -16,7 +16,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
         }
         public SeriesCompensationData(float[] data)
             : base(data)
-        { mDataType = LVAcqDataType.DATA_TYPE_SERIES_COMPENSATION; }
+        {
+            mDataType = LVAcqDataType.DATA_TYPE_SERIES_COMPENSATION;
+        }
 
         public override double CalculPower(int function, int mode, int units, int meterIndex, bool refresh, float period)
         {

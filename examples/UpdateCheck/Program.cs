@@ -3,12 +3,15 @@
 // The server address is the UpdateServerAddress setting in UpdateCheck.exe.config (the stand-in on 127.0.0.1).
 using RaltaLia.SoftwareUpdaterClient;
 
-class Program
+namespace UpdateCheck
 {
-    static void Main(string[] args)
-    {
-        bool force = args.Length > 2 && args[2] == "force";
-        // Blocks while a dialog is open; the dialog's checkbox decides whether the name is stored
-        LVSoftwareUpdater.CheckForUpdate(force, args[0], args[1]);
-    }
+	class Program
+	{
+		static void Main(string[] args)
+		{
+			bool force = args.Length > 2 && args[2] == "force";
+			// Blocks while a dialog is open; the dialog's checkbox decides whether the name is stored
+			LVSoftwareUpdater.CheckForUpdate(force, args[0], args[1]);
+		}
+	}
 }
