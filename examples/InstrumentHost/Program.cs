@@ -18,6 +18,7 @@ using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
 using System.Threading;
 using System.Windows.Forms;
+using OpcUtil.GarmeTec;
 using RaltaLia.GarmeTec.PrivoTia;
 using RaltaLia.Instruments;
 
@@ -44,27 +45,8 @@ namespace InstrumentHost
 		{
 			if (!opcValid)
 				return;
-			Console.WriteLine("host: OPC update on thread {0}: {1}", Thread.CurrentThread.ManagedThreadId, data);
+			Console.WriteLine("host: OPC update on thread {0}: {1}, meter 1 = {2}", Thread.CurrentThread.ManagedThreadId, data, ((DataInstMetering)data).Meters[0].Value);
 			DelayOpcValidation();
-		}
-	}
-
-	/// <summary>
-	/// OPC data of one meter, sent by value.
-	/// </summary>
-	[Serializable]
-	public class MeterData : IDataInstrument
-	{
-		public string Name;
-		public double Value;
-
-		public void CopyAllTo(IDataApp app) { }
-		public void CopyValues(IDataApp app) { }
-		public void Disconnect() { }
-
-		public override string ToString()
-		{
-			return Name + " = " + Value;
 		}
 	}
 
@@ -147,7 +129,9 @@ namespace InstrumentHost
 			foreach (object s in setting)
 				Console.WriteLine("client:   {0}", s);
 
-			((IEmsOpcProxy)proxy).UpdateFromOpc(new MeterData { Name = "E1", Value = 100.0 });
+			DataInstMetering data = new DataInstMetering();
+			data.Meters[0].Value = 100.0;
+			((IEmsOpcProxy)proxy).UpdateFromOpc(data);
 			Console.WriteLine("client: OPC update posted");
 			return setting.Count > 0 ? 0 : 1;
 		}

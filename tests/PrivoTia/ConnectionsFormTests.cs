@@ -13,11 +13,6 @@ namespace RaltaLia.Tests.PrivoTia
 		{
 			public LVSmoothImage Diagram { get { return PictureDiagram; } }
 
-			public Connections()
-			{
-				AutoScaleMode = AutoScaleMode.None; // Mono scales for the font at a moment of its own
-			}
-
 			public void Wheel(int delta, int x, int y)
 			{
 				OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, x, y, delta));
@@ -43,7 +38,7 @@ namespace RaltaLia.Tests.PrivoTia
 					form.Show();
 					int width = form.Diagram.Width, height = form.Diagram.Height;
 
-					form.Wheel(120, 400, 170);
+					form.Wheel(120, width / 2, height / 2);
 					Assert.Equal(width + 120, form.Diagram.Width);
 					Assert.Equal(height + 120, form.Diagram.Height);
 					Assert.InRange(form.Diagram.Left, -120, -1);

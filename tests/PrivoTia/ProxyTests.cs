@@ -3,6 +3,7 @@ using System.Collections;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
+using OpcUtil.GarmeTec;
 using RaltaLia.GarmeTec.PrivoTia;
 using RaltaLia.Instruments;
 using Xunit;
@@ -34,14 +35,6 @@ namespace RaltaLia.Tests.PrivoTia
 				OpcData = data;
 				OpcReceived.Set();
 			}
-		}
-
-		[Serializable]
-		private class Data : IDataInstrument
-		{
-			public void CopyAllTo(IDataApp app) { }
-			public void CopyValues(IDataApp app) { }
-			public void Disconnect() { }
 		}
 
 		private class Factory : LVAppFactory
@@ -84,10 +77,12 @@ namespace RaltaLia.Tests.PrivoTia
 				Assert.Equal("E1 range: High", setting[0]);
 				Assert.Equal(ui.ThreadId, factory.Form.TableThread);
 
-				Data data = new Data();
+				DataInstMetering data = new DataInstMetering();
+				data.Meters[0].Value = 230.0;
 				((IEmsOpcProxy)proxy).UpdateFromOpc(data);
 				Assert.True(factory.Form.OpcReceived.WaitOne(5000));
 				Assert.Same(data, factory.Form.OpcData);
+				Assert.Equal(230.0, ((DataInstMetering)factory.Form.OpcData).Meters[0].Value);
 				Assert.Equal(ui.ThreadId, factory.Form.OpcThread);
 			}
 		}
