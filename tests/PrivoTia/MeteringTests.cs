@@ -36,6 +36,21 @@ namespace RaltaLia.Tests.PrivoTia
 			return new MeteringData(frame) { SamplingWindow = SamplingWindow.Normal8Cycles };
 		}
 
+		/// <summary>
+		/// Three in-phase elements: 100 V with 2 A, 1 A and 1 A.
+		/// </summary>
+		private static float[] ThreeElements()
+		{
+			float[] frame = Frame();
+			Put(frame, Input.E1, 100);
+			Put(frame, Input.E2, 100);
+			Put(frame, Input.E3, 100);
+			Put(frame, Input.I1, 2);
+			Put(frame, Input.I2, 1);
+			Put(frame, Input.I3, 1);
+			return frame;
+		}
+
 		[Fact]
 		public void P3_A100VoltSineOnE1ReadsItsRms()
 		{
@@ -54,14 +69,7 @@ namespace RaltaLia.Tests.PrivoTia
 		[Fact]
 		public void EachListIndexComputesWhatItsNameSays()
 		{
-			// Three in-phase elements: 100 V with 2 A, 1 A and 1 A.
-			float[] frame = Frame();
-			Put(frame, Input.E1, 100);
-			Put(frame, Input.E2, 100);
-			Put(frame, Input.E3, 100);
-			Put(frame, Input.I1, 2);
-			Put(frame, Input.I2, 1);
-			Put(frame, Input.I3, 1);
+			float[] frame = ThreeElements();
 			Put(frame, Input.AI1, 0, 0, 5);
 			MeteringData data = Data(frame);
 
@@ -76,14 +84,7 @@ namespace RaltaLia.Tests.PrivoTia
 		[Fact]
 		public void EnergyIntegratesTheElementsItsListEntryNames()
 		{
-			float[] frame = Frame();
-			Put(frame, Input.E1, 100);
-			Put(frame, Input.E2, 100);
-			Put(frame, Input.E3, 100);
-			Put(frame, Input.I1, 2);
-			Put(frame, Input.I2, 1);
-			Put(frame, Input.I3, 1);
-			MeteringData data = Data(frame);
+			MeteringData data = Data(ThreeElements());
 			const int meter = 5;
 
 			MeteringData.SetTimeReset(meter, true);
