@@ -223,7 +223,9 @@ namespace RaltaLia
 				{
 					// The command is cut back to the executable: a leading quote is removed and
 					// everything after ".exe" dropped, so "C:\b\b.exe" -x "%1" becomes C:\b\b.exe.
-					string path = Registry.ClassesRoot.OpenSubKey("htmlfile\\shell\\open\\command").GetValue("").ToString();
+					string path;
+					using(RegistryKey key = Registry.ClassesRoot.OpenSubKey("htmlfile\\shell\\open\\command"))
+						path = key.GetValue("").ToString();
 					if (path.Length > 1)
 					{
 						if (path[0] == '"') 
@@ -263,12 +265,12 @@ namespace RaltaLia
 			}
 			if (subject != null)
 			{
-				s.Append((first==false ? "?":"&")+"subject="+subject);
+				s.Append((first==false ? "?":"&")+"subject="+Uri.EscapeDataString(subject));
 				first = true;
 			}
 			if (body != null)
 			{
-				s.Append((first==false ? "?":"&")+"body="+body);
+				s.Append((first==false ? "?":"&")+"body="+Uri.EscapeDataString(body));
 				first = true;
 			}
 			bool avecException = false;
@@ -295,7 +297,9 @@ namespace RaltaLia
 				{
 					// Same fallback as in OpenBrowser, using the mailto open command and passing
 					// the whole mailto string as its argument.
-					string path = Registry.ClassesRoot.OpenSubKey("mailto\\shell\\open\\command").GetValue("").ToString();
+					string path;
+					using(RegistryKey key = Registry.ClassesRoot.OpenSubKey("mailto\\shell\\open\\command"))
+						path = key.GetValue("").ToString();
 					if (path.Length > 1)
 					{
 						if (path[0] == '"') 

@@ -154,13 +154,13 @@ namespace RaltaLia
 		public override object Value
 		{
 			// Linear search from key to value: with key Medium paired with value 2, Value returns
-			// 2. It returns null when no element has the stored key.
+			// 2. It returns null when no element has the stored key, or when the key is null.
 			get
 			{ 
 				object result = null;
                 for (int i = 0; i < mElement.Length; i++)
                 {
-                    if (mValue.Equals(this.mElement[i].Key))
+                    if (Equals(mValue, this.mElement[i].Key))
                     {
                         result = this.mElement[i].Value;
                         break;
@@ -267,9 +267,9 @@ namespace RaltaLia
 			//find by translate desc
 			for(int i = 0; i<this.mElement.Length; i++)
 			{
-				// Checks the text against translated descriptions first, then against each
-				// element's value text.
-				if(text == LVDescGetter.GetTranslateDesc(this.mElement[i].Key))
+				// Checks the text against translated descriptions or key text first, as
+				// GetValueForUI shows them, then against each element's value text.
+				if(text == LVDescGetter.GetTranslateDesc(this.mElement[i].Key) || text == this.mElement[i].Key.ToString())
 				{
 					return this.mElement[i].Key;
 				}

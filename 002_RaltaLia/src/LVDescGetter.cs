@@ -1,7 +1,8 @@
 /*
  * Reads the Description attribute of an enum member. GetDesc returns the text as written, and
  * GetTranslateDesc uses it as a lookup key for localized text from the enum's own assembly.
- * Non-enum values and members without the attribute give an empty string.
+ * Non-enum values, values that match no single member and members without the attribute give an
+ * empty string.
  */
 using System;
 using System.Reflection;
@@ -22,7 +23,7 @@ namespace RaltaLia
 		{
 			// A null argument throws here.
 			Type valueType = value.GetType();
-			if (valueType.IsEnum) 
+			if (valueType.IsEnum && Enum.IsDefined(valueType, value)) 
 			{
 				FieldInfo fi = valueType.GetField(Enum.GetName(valueType, value));
 				object[] descs = fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
@@ -41,10 +42,10 @@ namespace RaltaLia
 		public static string GetTranslateDesc(object Value) 
 		{
 			Type valueType = Value.GetType();
-			if (valueType.IsEnum) 
+			// A value that matches no single member, such as a combined flag value, has no name
+			// for GetField and gives an empty string.
+			if (valueType.IsEnum && Enum.IsDefined(valueType, Value)) 
 			{
-				// Enum.GetName returns null for a value that matches no single member, such as a
-				// combined flag value, and GetField then throws.
 				FieldInfo fi = valueType.GetField(Enum.GetName(valueType, Value));
 				object[] descs = fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
 				if (descs.Length > 0) 

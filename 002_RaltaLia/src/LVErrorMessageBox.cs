@@ -44,6 +44,7 @@ namespace RaltaLia
         {
           components.Dispose();
         }
+        LVLanguage.Translate -= new EventHandler(LVLanguage_Translate);
       }
       base.Dispose( disposing );
     }

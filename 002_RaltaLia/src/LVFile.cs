@@ -187,6 +187,7 @@ namespace RaltaLia
       LVFile LVRetFile;
       Stream stream = null;
 		  BinaryFormatter bFormatter = new BinaryFormatter();
+      bFormatter.Binder = new LVFileBinder();
 		  
       try
       {
@@ -257,6 +258,20 @@ namespace RaltaLia
 		{
 			ShowUnknownFileFormat();
 		}
+
+    /// <summary>
+    /// Lets Open build only LVFile types, so a file cannot make it build objects of any other type
+    /// </summary>
+    private class LVFileBinder : SerializationBinder
+    {
+      public override Type BindToType(string assemblyName, string typeName)
+      {
+        Type type = Type.GetType(typeName + ", " + assemblyName);
+        if(type == null || !typeof(LVFile).IsAssignableFrom(type))
+          throw new SerializationException(typeName);
+        return type;
+      }
+    }
 
     #region Events
     public event FileEventHandler FileChanged;    

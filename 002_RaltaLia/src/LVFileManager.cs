@@ -242,7 +242,7 @@ namespace RaltaLia
       for(int i = 0; i < files.Count; i++)
       {
         if(files[i] != null)
-          ((LVFile)files[i]).Save();
+          this.Save(i);
       }
     }
 		
@@ -321,7 +321,7 @@ namespace RaltaLia
     public void RefreshMRUList()
     {
       int i = 0;
-      //Renew the mru entries, dropping files that no longer exist
+      //Renew the mru entries, dropping files that no longer exist and those past the last entry
       while(i < mruList.Count && i < mru.Size)
       {
         if(File.Exists((string)mruList[i]))
@@ -329,6 +329,7 @@ namespace RaltaLia
         else
           mruList.RemoveAt(i);
       }
+      mruList.RemoveRange(i, mruList.Count - i);
       while(i < mru.Size)
         mru[i++].Value = "";
       if(MRUListChanged != null) this.MRUListChanged(this, new EventArgs());

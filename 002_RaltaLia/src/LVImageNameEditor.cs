@@ -31,14 +31,16 @@ namespace RaltaLia
     /// <returns>The value set by the editor</returns>
     public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, System.IServiceProvider provider, object value)
     {
-      OpenFileDialog oDialog = new OpenFileDialog();
-      oDialog.Multiselect = false;
-      oDialog.Filter = LVLanguage.GetText("LKEY_12", Assembly.GetExecutingAssembly());
-      oDialog.CheckFileExists = true;
-      oDialog.ShowDialog();
-      if(oDialog.FileName == "") return value;
+      using(OpenFileDialog oDialog = new OpenFileDialog())
+      {
+        oDialog.Multiselect = false;
+        oDialog.Filter = LVLanguage.GetText("LKEY_12", Assembly.GetExecutingAssembly());
+        oDialog.CheckFileExists = true;
+        oDialog.ShowDialog();
+        if(oDialog.FileName == "") return value;
 
-      return oDialog.FileName;
+        return oDialog.FileName;
+      }
     }
     #endregion UiTypeEditor
 	}

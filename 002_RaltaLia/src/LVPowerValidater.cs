@@ -1,6 +1,6 @@
 /*
  * An IValidater that ignores the value passed to Validate. It reports only whether the number
- * given at construction is a power of two, using the bit test n & (n-1) == 0.
+ * given at construction is a power of two, using the bit test n & (n-1) == 0 on a positive n.
  */
 namespace RaltaLia
 {
@@ -30,8 +30,8 @@ namespace RaltaLia
 			bool temp = false;
 
 			// n-1 flips the lowest set bit and the bits below it. For example, 8 & 7 = 0 gives
-			// true, and 6 & 5 = 4 gives false. 0 & -1 is 0, so zero also gives true.
-			if(((mNumberToCheckFor & (mNumberToCheckFor - 1)) == 0))
+			// true, and 6 & 5 = 4 gives false. 0 & -1 is also 0, so zero is excluded first.
+			if(mNumberToCheckFor > 0 && ((mNumberToCheckFor & (mNumberToCheckFor - 1)) == 0))
 				temp = true;
 
 			return temp;

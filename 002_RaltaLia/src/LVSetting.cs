@@ -228,11 +228,10 @@ namespace RaltaLia
 				ValidateValue(value);
 				mValue = value;
 
-				// With a handler attached, both the old and new values must be non-null, because
-				// both are turned into strings for the event; during the constructor's first
-				// assignment no handler exists yet.
+				// Both values are turned into strings for the event, a null one into an empty
+				// string; during the constructor's first assignment no handler exists yet.
 				if(this.SettingChanged != null)
-					this.SettingChanged(this, new LVSettingEventArgs(oldVal.ToString(), value.ToString()));
+					this.SettingChanged(this, new LVSettingEventArgs(Convert.ToString(oldVal), Convert.ToString(value)));
 
 			}
 		}

@@ -69,7 +69,7 @@ namespace RaltaLia.Tests.Core
 			foreach (string f in new[] { a, b, c })
 				m.SaveAs(m.New(new Doc()), f);
 			m.SaveAs(0, a);
-			Assert.Equal(new[] { a, c, b }, m.MRUFiles);
+			Assert.Equal(new[] { a, c }, m.MRUFiles);
 			m.SaveMRUList();
 
 			var next = new LVFileManager(2, store);

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using RaltaLia.Tests.Core;
 using Xunit;
 
@@ -19,6 +21,13 @@ namespace RaltaLia.Tests.CoreFixes
 
 	public class PlainDocFile : LVFile {}
 
+	[Serializable]
+	public class Note
+	{
+		public static int Built;
+		[OnDeserialized] void Read(StreamingContext c) { Built++; }
+	}
+
 	[Collection("Core")]
 	public class FileFixTests
 	{
@@ -36,6 +45,16 @@ namespace RaltaLia.Tests.CoreFixes
 			LVFileManager manager = new LVFileManager();
 			manager.SaveAs(manager.New(new LVFile()), path);
 			Assert.Equal(1, manager.Open(path));
+		}
+
+		[Fact] // issue 16, 1
+		public void OpenBuildsNoObjectOtherThanAFile()
+		{
+			string path = TempFile("note.doc");
+			using (FileStream stream = File.Create(path))
+				new BinaryFormatter().Serialize(stream, new Note());
+			Assert.Null(LVFile.Open(path));
+			Assert.Equal(0, Note.Built);
 		}
 
 		[Fact] // G9
