@@ -57,6 +57,17 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(0, Note.Built);
 		}
 
+		[Fact] // issue 16, 24
+		public void SaveAllInExternModeWritesNoBinaryFile()
+		{
+			string path = TempFile("ext.doc");
+			LVFileManager manager = new LVFileManager();
+			manager.ExternSerialize = true;
+			manager.SaveAs(manager.New(new LVFile()), path);
+			manager.SaveAll();
+			Assert.False(File.Exists(path));
+		}
+
 		[Fact] // G9
 		public void ImportAndOpenObsoleteFindInheritedReaders()
 		{

@@ -30,6 +30,17 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(20, speed.Value);
 		}
 
+		[Fact] // issue 16, 23 and 29
+		public void GridTextSelectsItsKeyAndAnUnheldValueReadsNull()
+		{
+			LVComboBoxSetting speed = new LVComboBoxSetting(10, 1, "Speed", "Motor", "", typeof(int),
+				new LVSettingElement[] { new LVSettingElement("Low", 10), new LVSettingElement("High", 20) }, null, null, null);
+			speed.SetValueFromUI("High");
+			Assert.Equal(20, speed.Value);
+			speed.Value = 30;
+			Assert.Null(speed.Value);
+		}
+
 		public class FloatRow
 		{
 			[TypeConverter(typeof(LVFloatTypeConverter))]
