@@ -98,18 +98,18 @@ namespace RaltaLia.SoftwareUpdaterClient
         /// <summary>
         /// Sends one GET request and returns the server's JSON answer as a ServerResponseData. The
         /// relative URI "?softwareName=A&amp;softwareVersion=1.2" keeps the path of BaseAddress and
-        /// replaces only its query. The two values are joined into the query string exactly as
-        /// given.
+        /// replaces only its query. The two values are escaped into the query string, so an
+        /// ampersand, plus sign or hash in them reaches the server as given.
         /// </summary>
         public static async Task<ServerResponseData> UpdateSoftware(string softwareName, string softwareVersion)
         {
             // For any non-success status this new object is returned unchanged. It is never null,
             // so the caller can read answer without checking.
             ServerResponseData result = new ServerResponseData();
-            string parameters = "?" + "softwareName=" + softwareName + "&softwareVersion=" + softwareVersion;
+            string parameters = "?" + "softwareName=" + Uri.EscapeDataString(softwareName) + "&softwareVersion=" + Uri.EscapeDataString(softwareVersion);
 
             // A new client is made for each call, and it asks for JSON through the Accept header.
-            HttpClient client = new HttpClient
+            using HttpClient client = new HttpClient
             {
                 BaseAddress = new Uri(Properties.Settings.Default.UpdateServerAddress),
                 DefaultRequestHeaders =
@@ -120,7 +120,7 @@ namespace RaltaLia.SoftwareUpdaterClient
                     }
                 }
             };
-            HttpResponseMessage httpResponseMessage = await client.GetAsync(parameters);
+            using HttpResponseMessage httpResponseMessage = await client.GetAsync(parameters);
 
             if(httpResponseMessage.IsSuccessStatusCode)
             {

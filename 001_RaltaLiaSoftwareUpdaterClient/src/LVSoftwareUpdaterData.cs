@@ -93,7 +93,7 @@ namespace RaltaLia.SoftwareUpdaterClient
         /// <returns>A LVSoftwareUpdaterData containing the registries of data that should not trigger notification</returns>
         public static LVSoftwareUpdaterData LoadXml(string path, Type type)
         {
-            TextReader reader;
+            TextReader reader = null;
             LVSoftwareUpdaterData settings;
 
             // Any failure is logged and becomes null: a missing file on first run, a locked file,
@@ -113,6 +113,8 @@ namespace RaltaLia.SoftwareUpdaterClient
             }
             catch (Exception e)
             {
+                if (reader != null)
+                    reader.Close();
                 Trace.Write("Exception loading setting file : \"" + path + "\" ->\r\n" + e.ToString() + "\r\n");
                 return null;
             }
@@ -129,7 +131,7 @@ namespace RaltaLia.SoftwareUpdaterClient
         /// <exception cref="Exception">All exceptions are bundled into one packet exnsure a best error response for the caller who still has access to the actual error</exception>
         public static void SaveXml(string path, LVSoftwareUpdaterData setting)
         {
-            TextWriter writer;
+            TextWriter writer = null;
             // An empty prefix mapped to an empty namespace stops the serializer from adding the
             // xsi and xsd namespace declarations to the root element.
             XmlSerializerNamespaces noNamespace = new XmlSerializerNamespaces();
@@ -147,6 +149,8 @@ namespace RaltaLia.SoftwareUpdaterClient
             }
             catch (Exception e)
             {
+                if (writer != null)
+                    writer.Close();
                 Trace.Write("Exception saving setting file : \"" + path + "\" ->\r\n" + e.ToString() + "\r\n");
                 // The original exception goes on as InnerException. CheckForUpdateThreadSafe
                 // catches this and only logs it.

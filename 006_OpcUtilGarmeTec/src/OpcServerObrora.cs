@@ -16,8 +16,14 @@ namespace OpcUtil.GarmeTec
                     if (opcReady)
                     {
                         opcReady = false;
-                        args.DataInst.CopyValues(OpcApp);
-                        opcReady = true;
+                        try
+                        {
+                            args.DataInst.CopyValues(OpcApp);
+                        }
+                        finally
+                        {
+                            opcReady = true;
+                        }
                     }
                 }
                 else

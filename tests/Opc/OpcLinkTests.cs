@@ -100,6 +100,23 @@ namespace RaltaLia.Tests.Opc
 			Assert.Equal("KEY-42", scada.OpcApp.ProductKey.Value);
 		}
 
+		class FailingInst : IDataInstrument
+		{
+			public void CopyAllTo(IDataApp app) { }
+			public void CopyValues(IDataApp app) { throw new InvalidOperationException(); }
+			public void Disconnect() { }
+		}
+
+		[Fact]
+		public void AFailedValueUpdateDoesNotStopLaterOnes()
+		{
+			Assert.Throws<InvalidOperationException>(() => obrora.NotifyOpcServerFromOBRORA(new OpcServerEventArgs(new FailingInst(), false)));
+			DataInstStatcom host = new DataInstStatcom();
+			host.DcBusVoltageMeter.Value = 120;
+			obrora.NotifyOpcServerFromOBRORA(new OpcServerEventArgs(host, false));
+			Assert.Equal(120, scada.OpcApp.Statcom.DcBusVoltageMeter.Value);
+		}
+
 		[Fact]
 		public void ScadaGetsChangeEventsAndItsWritesReachTheHost()
 		{
