@@ -2,7 +2,7 @@
  * Shows a wiring-diagram image that the user can zoom with the mouse wheel and drag with the left
  * button. The wheel and drag handlers compute a proposed size and position for the picture
  * control. Both hand that proposal to ValidateImagePosition, which clamps it so the picture never
- * leaves uncovered space inside the form's margins. Closing the form only hides it, so the same
+ * leaves uncovered space inside the form's margins. The user's close only hides the form, so the same
  * instance and its image can be shown again.
  */
 using System;
@@ -60,9 +60,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            // Cancelling every close and hiding instead keeps the form alive for reuse.
-            e.Cancel =true;
-            base.Hide();
+            // Cancelling the user's close and hiding instead keeps the form alive for reuse.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                base.Hide();
+            }
+            base.OnFormClosing(e);
         }
 
         protected LVSmoothImage PictureDiagram

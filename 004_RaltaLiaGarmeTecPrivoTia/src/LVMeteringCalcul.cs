@@ -92,7 +92,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                 i1 = i;
                 i1b = ((i - IC.StartIndex + nb_periodes / IC.NbPeriods / 3) % nb_periodes) + IC.StartIndex;
                 i2 = ((i - IC.StartIndex + nb_periodes / IC.NbPeriods / 3 + 1) % nb_periodes) + IC.StartIndex;
-                ratio = (nb_periodes / IC.NbPeriods / 3.0) - (nb_periodes / IC.NbPeriods / 3);
+                ratio = (nb_periodes / (double)IC.NbPeriods / 3) - (nb_periodes / IC.NbPeriods / 3);
 
                 j = (i - IC.StartIndex + 2*nb_periodes / IC.NbPeriods / 3) % nb_periodes + IC.StartIndex;
                 i2b = ((i - IC.StartIndex + 2 * nb_periodes / IC.NbPeriods / 3 + 1) % nb_periodes) + IC.StartIndex;

@@ -29,12 +29,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
         public void DelayOpcValidation()
         {
             opcValid = false;
+            validationTimer.Stop();
             validationTimer.Start();
         }
         private void OnValidationTimerTick(object sender, System.Timers.ElapsedEventArgs e)
         {
-            opcValid = true;
             validationTimer.Stop();
+            opcValid = true;
         }
     }
 }

@@ -456,7 +456,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         {
             // Repositions the form's window using its current location and size, so only the
             // z-order and window flags passed here change.
-            Win32.SetWindowPos((uint)mInstrumentMainForm.Handle, -2, mInstrumentMainForm.Location.X, mInstrumentMainForm.Location.Y, mInstrumentMainForm.Width, mInstrumentMainForm.Height, 67);
+            Win32.SetWindowPos((uint)mInstrumentMainForm.Handle, -1, mInstrumentMainForm.Location.X, mInstrumentMainForm.Location.Y, mInstrumentMainForm.Width, mInstrumentMainForm.Height, 67);
         }
 
 

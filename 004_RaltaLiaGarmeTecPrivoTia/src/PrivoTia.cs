@@ -302,7 +302,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					this.Temperature = num;
 				}
 			}
-			this.Soc = Convert.ToSingle(this.GetFieldValue("stateOfCharge", jsonResponse)) * 100f;
+			this.Soc = Convert.ToSingle(this.GetFieldValue("stateOfCharge", jsonResponse), CultureInfo.InvariantCulture) * 100f;
 			int num2 = Convert.ToInt32(this.GetFieldValue("stateMachineState", jsonResponse));
 			this.Charging = (num2 == 5);
 			this.Discharging = (num2 == 4);

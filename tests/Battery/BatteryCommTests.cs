@@ -1,6 +1,7 @@
 using BatteryModule;
 using RaltaLia.GarmeTec.PrivoTia;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -50,16 +51,18 @@ namespace RaltaLia.Tests.Battery
 		}
 
 		[Fact]
-		public void ConnectedAfterASuccessfulRead()
+		public void ConnectedAfterASuccessfulReadUnderACommaCulture()
 		{
 			BatteryModuleServer module = StartModule(1, out string address);
 			RunOnUiThread(async () =>
 			{
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
 				BatteryComm comm = new BatteryComm();
 				comm.MasterModuleBatteryClient = new HttpClient { BaseAddress = new Uri(address) };
 				comm.ReadBatteryValues();
 				Assert.True(await Until(() => comm.DataReady));
 				Assert.True(comm.Connected);
+				Assert.Equal(module.StateOfCharge * 100, comm.Soc, 2);
 				module.Stop();
 			});
 		}

@@ -25,10 +25,17 @@ namespace RaltaLia.Tests.PrivoTia
 				down.Invoke(Diagram, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0) });
 				move.Invoke(Diagram, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 100 + dx, 100 + dy, 0) });
 			}
+
+			public bool CloseFor(CloseReason reason)
+			{
+				FormClosingEventArgs e = new FormClosingEventArgs(reason, false);
+				OnFormClosing(e);
+				return e.Cancel;
+			}
 		}
 
 		[Fact]
-		public void P8_WheelZoomsAboutTheCursorDragPansAndCloseHides()
+		public void P8_WheelZoomsAboutTheCursorDragPansAndTheUsersCloseHides()
 		{
 			using (UiThread ui = new UiThread())
 			{
@@ -52,9 +59,13 @@ namespace RaltaLia.Tests.PrivoTia
 					Assert.Equal(0, form.Diagram.Left);
 					Assert.Equal(0, form.Diagram.Top);
 
+					int closing = 0;
+					form.FormClosing += (s, e) => closing++;
 					form.Close();
 					Assert.False(form.Visible);
 					Assert.False(form.IsDisposed);
+					Assert.False(form.CloseFor(CloseReason.ApplicationExitCall));
+					Assert.Equal(2, closing);
 					return 0;
 				});
 			}
