@@ -26,7 +26,7 @@ namespace OpcUtil.GarmeTec
 
         public const string NODE_VANESPEED_SLIDER_VALUE = "ns=2;s=Dynamometer_VaneSpeed_Slider_Value";
         public const string NODE_VANESPEED_SLIDER_UNITS = "ns=2;s=Dynamometer_VaneSpeed_Slider_Units";
-        public const string NODE_VANESPEED_SLIDER_MIN = "ns=2;s=DynamometerVaneSpeed_Slider_Min";
+        public const string NODE_VANESPEED_SLIDER_MIN = "ns=2;s=Dynamometer_VaneSpeed_Slider_Min";
         public const string NODE_VANESPEED_SLIDER_MAX = "ns=2;s=Dynamometer_VaneSpeed_Slider_Max";
 
 

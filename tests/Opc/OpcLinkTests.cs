@@ -98,6 +98,11 @@ namespace RaltaLia.Tests.Opc
 			Assert.True(Convert.ToBoolean(seen.Tsc1Led.Value));
 			Assert.True(scada.OpcApp.ObroraConnectedToOpc.Value);
 			Assert.Equal("KEY-42", scada.OpcApp.ProductKey.Value);
+
+			DataInstDynamometer dynamometer = new DataInstDynamometer();
+			dynamometer.VaneSpeedSlider.Min = 5;
+			obrora.NotifyOpcServerFromOBRORA(new OpcServerEventArgs(dynamometer, true));
+			Assert.Equal(5.0, scada.OpcApp.Dynamometer.VaneSpeedSlider.Min);
 		}
 
 		class FailingInst : IDataInstrument
