@@ -448,55 +448,61 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// <summary>
         /// Frequency control acceleration ramp
         /// </summary>
+        private Single accelerationRampChopper4Q;
         public Single AccRampChopper4Q
         {
-            get { return accelerationRamp; }
-            set { accelerationRamp = value; }
+            get { return accelerationRampChopper4Q; }
+            set { accelerationRampChopper4Q = value; }
         }
 
         /// <summary>
         /// Frequency control deceleration ramp
         /// </summary>
+        private Single decelerationRampChopper4Q;
         public Single DecRampChopper4Q
         {
-            get { return decelerationRamp; }
-            set { decelerationRamp = value; }
+            get { return decelerationRampChopper4Q; }
+            set { decelerationRampChopper4Q = value; }
         }
 
         /// <summary>
         /// Frequency control acceleration ramp
         /// </summary>
+        private Single accelerationRampInverter;
         public Single AccRampInverter
         {
-            get { return accelerationRamp; }
-            set { accelerationRamp = value; }
+            get { return accelerationRampInverter; }
+            set { accelerationRampInverter = value; }
         }
 
         /// <summary>
         /// Frequency control deceleration ramp
         /// </summary>
+        private Single decelerationRampInverter;
         public Single DecRampInverter
         {
-            get { return decelerationRamp; }
-            set { decelerationRamp = value; }
+            get { return decelerationRampInverter; }
+            set { decelerationRampInverter = value; }
         }
 
         /// <summary>
         /// Frequency control acceleration ramp
         /// </summary>
+        private Single accelerationRampFeedback;
         public Single AccRampFeedback
         {
-            get { return accelerationRamp; }
-            set { accelerationRamp = value; }
+            get { return accelerationRampFeedback; }
+            set { accelerationRampFeedback = value; }
         }
 
         /// <summary>
         /// Frequency control deceleration ramp
         /// </summary>
+        private Single decelerationRampFeedback;
         public Single DecRampFeedback
         {
-            get { return decelerationRamp; }
-            set { decelerationRamp = value; }
+            get { return decelerationRampFeedback; }
+            set { decelerationRampFeedback = value; }
         }
 
         private Int32 q1;

@@ -37,12 +37,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
                 this.DeadTime != compare.DeadTime ||
                 this.GeneratorVoltageCommand != compare.GeneratorVoltageCommand ||
                 this.VoltageDroop != compare.VoltageDroop ||
+                this.VoltageRamp != compare.VoltageRamp ||
                 this.ControlMode != compare.ControlMode ||
                 this.FiringAngle != compare.FiringAngle ||
                 this.MinFiringAngleLimit != compare.MinFiringAngleLimit ||
                 this.MaxFiringAngleLimit != compare.MaxFiringAngleLimit ||
                 this.VoltageKp != compare.VoltageKp ||
                 this.VoltageKi != compare.VoltageKi ||
+                this.GovControlMode != compare.GovControlMode ||
                 this.SpeedCommand != compare.SpeedCommand ||
                 this.SpeedDroop != compare.SpeedDroop ||
                 this.Acceleration != compare.Acceleration ||

@@ -10,6 +10,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
     {
         public override bool Equals(object compare)
         {
+            if (!(compare is LVHarmonicEmsSerializable))
+                return false;
             if (Input != ((LVHarmonicEmsSerializable)compare).Input
                 || ScaleType != ((LVHarmonicEmsSerializable)compare).ScaleType
                 || ScaleSetting != ((LVHarmonicEmsSerializable)compare).ScaleSetting

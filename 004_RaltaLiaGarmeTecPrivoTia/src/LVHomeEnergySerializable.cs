@@ -26,6 +26,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		{
 			if (this.HomeEnergyType != compare.HomeEnergyType ||
 				this.DCBusVoltageCmd != compare.DCBusVoltageCmd ||
+				this.DCVoltageKp != compare.DCVoltageKp ||
+				this.DCVoltageKi != compare.DCVoltageKi ||
 				this.PeakOutputVoltage != compare.PeakOutputVoltage ||
 				this.OutputPowerLimit != compare.OutputPowerLimit ||
 				this.OutputFrequency != compare.OutputFrequency ||

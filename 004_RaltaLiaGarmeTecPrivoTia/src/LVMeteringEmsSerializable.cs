@@ -105,6 +105,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     (this.MeterOn[i] != ((LVMeteringEmsSerializable)compare).MeterOn[i]) ||
                     (this.MeterPeriod[i] != ((LVMeteringEmsSerializable)compare).MeterPeriod[i]) ||
                     (this.MeterCenter0[i] != ((LVMeteringEmsSerializable)compare).MeterCenter0[i]) ||
+                    (this.MeterFunctionIndex[i] != ((LVMeteringEmsSerializable)compare).MeterFunctionIndex[i]) ||
                     (this.MeterFunctionID[i] != ((LVMeteringEmsSerializable)compare).MeterFunctionID[i]) ||
                     (this.MeterModeIndex[i] != ((LVMeteringEmsSerializable)compare).MeterModeIndex[i]) ||
                     (this.MeterUnitsIndex[i] != ((LVMeteringEmsSerializable)compare).MeterUnitsIndex[i]) ||

@@ -64,6 +64,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public override bool Equals(object compare)
         {
+            if (!(compare is PrivoTia.LVPhasorEmsSerializable))
+            {
+                return false;
+            }
+
             if ((this.VoltageScale != ((PrivoTia.LVPhasorEmsSerializable)compare).VoltageScale) ||
                 (this.CurrentScale != ((PrivoTia.LVPhasorEmsSerializable)compare).CurrentScale) ||
                 (this.ReferencePhasor != ((PrivoTia.LVPhasorEmsSerializable)compare).ReferencePhasor) ||

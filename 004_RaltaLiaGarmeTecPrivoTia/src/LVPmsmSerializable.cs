@@ -74,7 +74,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         {
             if (PmsmType != compare.PmsmType || ControlMode != compare.ControlMode ||
                 SwitchingFrequency != compare.SwitchingFrequency || PhaseSequence != compare.PhaseSequence ||
-                DutyCycle != compare.DutyCycle || FrequencyControl != compare.FrequencyControl ||
+                DutyCycle != compare.DutyCycle || FrequencyControl != compare.FrequencyControl || Frequency != compare.Frequency ||
                 KneeVoltage != compare.KneeVoltage || KneeFrequency != compare.KneeFrequency ||
                 BoostVoltage != compare.BoostVoltage || AccRampPmsm != compare.AccRampPmsm ||
                 DecRampPmsm != compare.DecRampPmsm || StartStop != compare.StartStop ||

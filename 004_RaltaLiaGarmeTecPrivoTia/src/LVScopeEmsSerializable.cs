@@ -14,47 +14,62 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 		public override bool Equals(Object compare)
 		{
+			if (!(compare is LVScopeEmsSerializable))
+				return false;
 			if (Ch1Input != ((LVScopeEmsSerializable)compare).Ch1Input ||
 				Ch1Invert != ((LVScopeEmsSerializable)compare).Ch1Invert ||
 				Ch1Scale != ((LVScopeEmsSerializable)compare).Ch1Scale ||
 				Ch1Coupling != ((LVScopeEmsSerializable)compare).Ch1Coupling ||
+				Ch1Position != ((LVScopeEmsSerializable)compare).Ch1Position ||
 				Ch2Input != ((LVScopeEmsSerializable)compare).Ch2Input ||
 				Ch2Invert != ((LVScopeEmsSerializable)compare).Ch2Invert ||
 				Ch2Scale != ((LVScopeEmsSerializable)compare).Ch2Scale ||
 				Ch2Coupling != ((LVScopeEmsSerializable)compare).Ch2Coupling ||
+				Ch2Position != ((LVScopeEmsSerializable)compare).Ch2Position ||
                 Ch3Input != ((LVScopeEmsSerializable)compare).Ch3Input ||
                 Ch3Invert != ((LVScopeEmsSerializable)compare).Ch3Invert ||
                 Ch3Scale != ((LVScopeEmsSerializable)compare).Ch3Scale ||
                 Ch3Coupling != ((LVScopeEmsSerializable)compare).Ch3Coupling ||
+                Ch3Position != ((LVScopeEmsSerializable)compare).Ch3Position ||
                 Ch4Input != ((LVScopeEmsSerializable)compare).Ch4Input ||
                 Ch4Invert != ((LVScopeEmsSerializable)compare).Ch4Invert ||
                 Ch4Scale != ((LVScopeEmsSerializable)compare).Ch4Scale ||
                 Ch4Coupling != ((LVScopeEmsSerializable)compare).Ch4Coupling ||
+                Ch4Position != ((LVScopeEmsSerializable)compare).Ch4Position ||
                 Ch5Input != ((LVScopeEmsSerializable)compare).Ch5Input ||
                 Ch5Invert != ((LVScopeEmsSerializable)compare).Ch5Invert ||
                 Ch5Scale != ((LVScopeEmsSerializable)compare).Ch5Scale ||
                 Ch5Coupling != ((LVScopeEmsSerializable)compare).Ch5Coupling ||
+                Ch5Position != ((LVScopeEmsSerializable)compare).Ch5Position ||
                 Ch6Input != ((LVScopeEmsSerializable)compare).Ch6Input ||
                 Ch6Invert != ((LVScopeEmsSerializable)compare).Ch6Invert ||
                 Ch6Scale != ((LVScopeEmsSerializable)compare).Ch6Scale ||
                 Ch6Coupling != ((LVScopeEmsSerializable)compare).Ch6Coupling ||
+                Ch6Position != ((LVScopeEmsSerializable)compare).Ch6Position ||
                 Ch7Input != ((LVScopeEmsSerializable)compare).Ch7Input ||
                 Ch7Invert != ((LVScopeEmsSerializable)compare).Ch7Invert ||
                 Ch7Scale != ((LVScopeEmsSerializable)compare).Ch7Scale ||
                 Ch7Coupling != ((LVScopeEmsSerializable)compare).Ch7Coupling ||
+                Ch7Position != ((LVScopeEmsSerializable)compare).Ch7Position ||
                 Ch8Input != ((LVScopeEmsSerializable)compare).Ch8Input ||
                 Ch8Invert != ((LVScopeEmsSerializable)compare).Ch8Invert ||
                 Ch8Scale != ((LVScopeEmsSerializable)compare).Ch8Scale ||
                 Ch8Coupling != ((LVScopeEmsSerializable)compare).Ch8Coupling ||
+                Ch8Position != ((LVScopeEmsSerializable)compare).Ch8Position ||
                 DisplayXYMode != ((LVScopeEmsSerializable)compare).DisplayXYMode ||
+                DisplayXYAverage != ((LVScopeEmsSerializable)compare).DisplayXYAverage ||
+                AcquisitionMode != ((LVScopeEmsSerializable)compare).AcquisitionMode ||
 				DisplayDisplayMode != ((LVScopeEmsSerializable)compare).DisplayDisplayMode ||
 				DisplayPersistence != ((LVScopeEmsSerializable)compare).DisplayPersistence ||
+				AcquisitionFiltering != ((LVScopeEmsSerializable)compare).AcquisitionFiltering ||
 				ShowViewMemories != ((LVScopeEmsSerializable)compare).ShowViewMemories ||
 				ShowShowLastAcq != ((LVScopeEmsSerializable)compare).ShowShowLastAcq ||
 				ShowCursors != ((LVScopeEmsSerializable)compare).ShowCursors ||
 				ShowCurrentData != ((LVScopeEmsSerializable)compare).ShowCurrentData ||
+				ShowZoomPanel != ((LVScopeEmsSerializable)compare).ShowZoomPanel ||
 				TimeBaseTimeBase != ((LVScopeEmsSerializable)compare).TimeBaseTimeBase ||
 				TimeBaseXYSampling != ((LVScopeEmsSerializable)compare).TimeBaseXYSampling ||
+				TriggerType != ((LVScopeEmsSerializable)compare).TriggerType ||
 				TriggerSource != ((LVScopeEmsSerializable)compare).TriggerSource ||
 				TriggerSourceExt != ((LVScopeEmsSerializable)compare).TriggerSourceExt ||
 				TriggerLevel != ((LVScopeEmsSerializable)compare).TriggerLevel ||

@@ -45,7 +45,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
         {
             if (StatComType != compare.StatComType || StartStop != compare.StartStop || CtrlMode != compare.CtrlMode ||
                 VdcRefCommand != compare.VdcRefCommand || VacRefCommand != compare.VacRefCommand || IqRef != compare.IqRef ||
-                PhaseAjuster != compare.PhaseAjuster || WindowLocation != compare.WindowLocation ||
+                PhaseAjuster != compare.PhaseAjuster || ActiveCurrentKp != compare.ActiveCurrentKp ||
+                ActiveCurrentKi != compare.ActiveCurrentKi || ReactiveCurrentKp != compare.ReactiveCurrentKp ||
+                ReactiveCurrentKi != compare.ReactiveCurrentKi || DCBusVoltageKp != compare.DCBusVoltageKp ||
+                DCBusVoltageKi != compare.DCBusVoltageKi || ACBusVoltageKp != compare.ACBusVoltageKp ||
+                ACBusVoltageKi != compare.ACBusVoltageKi || WindowLocation != compare.WindowLocation ||
                 WindowSize != compare.WindowSize || DockRightPortion != compare.DockRightPortion ||
                 Splitter != compare.Splitter)
             {

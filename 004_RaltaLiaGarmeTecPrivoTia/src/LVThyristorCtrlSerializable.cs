@@ -135,6 +135,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				|| SoftStop != compare.SoftStop
 				|| Overload != compare.Overload
 				|| OverloadClass != compare.OverloadClass
+				|| CtrlModeSVC != compare.CtrlModeSVC
+				|| Tsc1 != compare.Tsc1
+				|| Tsc2 != compare.Tsc2
+				|| SVCReference != compare.SVCReference
 				|| WindowLocation != compare.WindowLocation
 				|| WindowSize != compare.WindowSize
 				|| DockRightPortion != compare.DockRightPortion

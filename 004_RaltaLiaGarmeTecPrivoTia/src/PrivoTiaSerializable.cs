@@ -1031,7 +1031,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         public bool Equals(LVAnalogOutputSerializable compare)
         {
             if (FunctionType != compare.FunctionType
-                || WindowLocation != compare.WindowLocation
+                || Units != compare.Units
                 || ButtonType != compare.ButtonType
                 || CommandName != compare.CommandName
                 || CommandNameImp != compare.CommandNameImp

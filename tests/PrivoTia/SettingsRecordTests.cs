@@ -80,5 +80,34 @@ namespace RaltaLia.Tests.PrivoTia
 				Assert.False(RecordEquals(record, copy), t.Name + " moved");
 			}
 		}
+
+		[Fact]
+		public void P2_EqualsSeesEachChangedSetting()
+		{
+			Type[] records = { typeof(LVGeneratorCtrlSerializable), typeof(LVHomeEnergySerializable), typeof(LVPmsmSerializable),
+				typeof(LVPwmRectifierSerializable), typeof(LVStatComSerializable), typeof(LVThyristorCtrlSerializable) };
+			foreach (Type t in records)
+				foreach (PropertyInfo p in t.GetProperties().Where(p => p.CanWrite && p.Name != "WindowState"))
+				{
+					object record = Activator.CreateInstance(t), other = Activator.CreateInstance(t);
+					p.SetValue(other, Changed(p.PropertyType, p.GetValue(other)));
+					if (SameValue(p.GetValue(record), p.GetValue(other)))
+						continue; // an enum of one value
+					Assert.False(RecordEquals(record, other), t.Name + "." + p.Name);
+				}
+
+			// Set against null or another record, Equals answers false.
+			Assert.False(new LVPhasorEmsSerializable().Equals(null));
+			Assert.False(new LVPhasorEmsSerializable().Equals(new LVHarmonicEmsSerializable()));
+		}
+
+		[Fact]
+		public void P2_ChopperRampsKeepTheirOwnValues()
+		{
+			LVChopperCtrlSerializable c = new LVChopperCtrlSerializable { AccRampChopper = 1, DecRampChopper = 2, AccRampChopper4Q = 3,
+				DecRampChopper4Q = 4, AccRampInverter = 5, DecRampInverter = 6, AccRampFeedback = 7, DecRampFeedback = 8 };
+			Assert.Equal(new float[] { 1, 2, 3, 4, 5, 6, 7, 8 }, new[] { c.AccRampChopper, c.DecRampChopper, c.AccRampChopper4Q,
+				c.DecRampChopper4Q, c.AccRampInverter, c.DecRampInverter, c.AccRampFeedback, c.DecRampFeedback });
+		}
 	}
 }
