@@ -157,13 +157,16 @@ namespace RaltaLia
 				mIsClosing = true;
 				while(!mCanClose)
 					System.Threading.Thread.Sleep(50);
+				// A window that is to be run gets its handle on its thread, unless that thread ends.
+				while(mElapsed && !mMessageWindow.IsHandleCreated && mThread.IsAlive)
+					System.Threading.Thread.Sleep(50);
 					
 				// Close pop-up message.
 				try
 				{
 					// The window belongs to the pop-up thread, so its Close runs through Invoke.
 					// Exceptions are swallowed, for example when the window has no handle because
-					// its loop never started. Closing the form ends Application.Run and with it
+					// its delay has not passed. Closing the form ends Application.Run and with it
 					// the thread.
 					mMessageWindow.Invoke(new MethodInvoker(mMessageWindow.Close));
 				}

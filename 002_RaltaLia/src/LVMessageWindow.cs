@@ -126,6 +126,9 @@ namespace RaltaLia
 				{
 					components.Dispose();
 				}
+				// A close by another path stops the exposure timer, so it closes no later pop-up.
+				if(mTimer != null)
+					mTimer.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -135,11 +135,15 @@ namespace RaltaLia
 		{
 			if ((mSplashScreen != null) && (mThread != null))
 			{
+				// Waits until the splash thread has created the form's handle, unless that thread
+				// has ended.
+				while (!mSplashScreen.IsHandleCreated && (mThread.ThreadState & ThreadState.Stopped) == 0)
+					Thread.Sleep(50);
 				try
 				{
 					// Invoke runs Close on the splash thread and waits for it, and the form's
 					// Closing handler may block until the minimum display time passes. Exceptions,
-					// such as Invoke on a form that has no handle yet, are ignored.
+					// such as Invoke on a form the user has already closed, are ignored.
 					mSplashScreen.Invoke(new MethodInvoker(mSplashScreen.Close));
 				}
 				catch{}

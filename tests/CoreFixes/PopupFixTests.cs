@@ -1,5 +1,7 @@
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace RaltaLia.Tests.CoreFixes
@@ -29,6 +31,23 @@ namespace RaltaLia.Tests.CoreFixes
 			LVMessagePopper.Show("message");
 			Assert.True(Popper.WaitFor(() => Popper.Window != null && Popper.Window.Visible));
 			LVMessagePopper.Close();
+		}
+
+		[Fact] // 22
+		public void SplashClosedBeforeItsWindowExistsCloses()
+		{
+			FieldInfo field = typeof(LVSplasher).GetField("mSplashScreen", BindingFlags.NonPublic | BindingFlags.Static);
+			Thread show = new Thread(() => LVSplasher.Show("Demo", "1.2", "Loading", "(c)", (System.Drawing.Image)null));
+			show.Start();
+			Form splash = null;
+			while (splash == null || field.GetValue(null) != null)
+			{
+				splash = splash ?? (Form)field.GetValue(null);
+				if (splash != null)
+					LVSplasher.Close();
+			}
+			show.Join();
+			Assert.True(Popper.WaitFor(() => splash.IsDisposed));
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using RaltaLia.Net;
 using RaltaLia.Tests.Core;
@@ -75,6 +76,7 @@ namespace RaltaLia.Tests.CoreFixes
 			LVTcpClient client = new LVTcpClient(64, (o, e) => {}, (o, e) => error.Set());
 			client.Connect("127.0.0.1", NetTests.FreePort());
 			Assert.True(error.WaitOne(3000));
+			Assert.Throws<ObjectDisposedException>(() => client.LocalEndPoint);	// 35: the socket is closed
 		}
 
 		[Fact] // G20
@@ -91,6 +93,70 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.True(connected.WaitOne(3000));
 			Assert.True(disconnected.WaitOne(3000));
 			listener.Stop();
+		}
+
+		[Theory] // 37: the last chunk comes while the handler is busy; 38: that chunk fills the buffer
+		[InlineData("cd")]
+		[InlineData("cdef")]
+		public void DataReceivedWhileTheHandlerIsBusyIsHandedOn(string second)
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			string got = "";
+			ManualResetEvent busy = new ManualResetEvent(false), release = new ManualResetEvent(false), disconnected = new ManualResetEvent(false);
+			LVTcpClient client = new LVTcpClient(4, (o, e) => { got += Encoding.ASCII.GetString(e.DataBuffer, 0, e.ByteCount); busy.Set(); release.WaitOne(3000); }, (o, e) => {});
+			client.Disconnected += (o, e) => disconnected.Set();
+			client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+			using (Socket server = listener.AcceptSocket())
+			{
+				server.Send(Encoding.ASCII.GetBytes("ab"));
+				Assert.True(busy.WaitOne(3000));
+				server.Send(Encoding.ASCII.GetBytes(second));
+				Thread.Sleep(300);
+				release.Set();
+				Assert.True(SpinWait.SpinUntil(() => got == "ab" + second, 3000), got);
+				Assert.False(disconnected.WaitOne(0));
+			}
+			listener.Stop();
+		}
+
+		[Fact] // 25
+		public void ClientsComingAndGoingDuringSendsAreSafe()
+		{
+			int port = NetTests.FreePort();
+			LVTcpServer server = new LVTcpServer(100, (o, e) => {}, s => {}, (o, e) => {});
+			server.Start("127.0.0.1", port);
+			System.Collections.Generic.List<Socket> gone = new System.Collections.Generic.List<Socket>();
+			Thread churn = new Thread(() => { for (int i = 0; i < 300; i++) { gone.Add(ConnectedSocket(port)); gone[i].Shutdown(SocketShutdown.Send); } });
+			churn.Start();
+			Exception error = null;
+			while (churn.IsAlive && error == null)
+			{
+				try { server.Send(server.Clients, new byte[] { 1 }); }
+				catch (Exception e) { error = e; }
+			}
+			churn.Join();
+			server.Stop();
+			gone.ForEach(s => s.Close());
+			Assert.Null(error);
+		}
+
+		[Fact] // 5: a reset also ends a pending send
+		public void ClientResetDuringASendIsReported()
+		{
+			int port = NetTests.FreePort();
+			ManualResetEvent accepted = new ManualResetEvent(false), error = new ManualResetEvent(false);
+			LVTcpServer server = new LVTcpServer(2, (o, e) => {}, s => accepted.Set(), (o, e) => error.Set());
+			server.Start("127.0.0.1", port);
+			Socket client = ConnectedSocket(port);
+			Assert.True(accepted.WaitOne(3000));
+			server.Send(server.Clients, new byte[1 << 24]);
+			server.Send(server.Clients, new byte[1 << 24]);	// waits for room: the first filled the buffers
+			Thread.Sleep(200);
+			client.LingerState = new LingerOption(true, 0);
+			client.Close();
+			Assert.True(error.WaitOne(3000));
+			server.Stop();
 		}
 	}
 }

@@ -15,8 +15,9 @@ namespace RaltaLia.Net
 		private EndPoint mEndPoint;
 
 		// Two-buffer strategy is used for receptions : the ReceiveHandler is handling received data
-		// while the OnReceiveData callback still operates on the socket and append data to the second
-		// buffer (Client -> mReceiveBuffer[mc], Handler -> mReceiveBuffer[hc])
+		// while the OnReceiveData callback still operates on the socket and receives data into the second
+		// buffer (Client -> mReceiveBuffer[mc], Handler -> mReceiveBuffer[hc]); the socket is read again
+		// when the handler takes that buffer
 		private byte[][] mReceiveBuffer;
 		private LVTcpClientArgs[] mArgs;
 
@@ -25,6 +26,8 @@ namespace RaltaLia.Net
 
 		// Prevents LVTcpClient from invoking asynchronous handlers concurrently
 		private bool mRcvHdlrReady = true;
+		// Data waits in the current buffer for the handler, and no receive is pending
+		private bool mRcvWaiting;
 
 		public LVTcpClient(uint bufferSize, ReceiveHandler rh, ErrorHandler eh)
 		{
@@ -122,6 +125,8 @@ namespace RaltaLia.Net
 					{
 						if (mRcvHdlrReady)
 							rcv_hndlr_rdy = true;
+						else
+							mRcvWaiting = true;
 					}
 
 					if (rcv_hndlr_rdy)
@@ -136,6 +141,8 @@ namespace RaltaLia.Net
 													 mReceiveHandler);
 						bytecount = 0;
 					}
+					else
+						return;		// OnEndHandleReceive hands this buffer on and reads again
 
 					ReceiveCallback(socket, bytecount);
 				}
@@ -169,15 +176,27 @@ namespace RaltaLia.Net
 
 				ReceiveCallback(socket, 0);
 			}
-			catch (Exception e) { mErrorHandler(this, e); }
+			catch (Exception e) { socket.Close(); mErrorHandler(this, e); }
 		}
 
 		private void OnEndHandleReceive(IAsyncResult ar)
 		{
+			try { ((ReceiveHandler)ar.AsyncState).EndInvoke(ar); }
+			catch (Exception e) { mErrorHandler(this, e); }
+
 			lock (this)
 			{
 				mRcvHdlrReady = true;
+				if (!mRcvWaiting)
+					return;
+				mRcvWaiting   = false;
+				mRcvHdlrReady = false;
 			}
+
+			mReceiveHandler.BeginInvoke( this, mArgs[SwapBuffers()], 
+										 new AsyncCallback(OnEndHandleReceive), 
+										 mReceiveHandler);
+			ReceiveCallback(mSocket, 0);
 		}
 
 		private void ReceiveCallback(Socket socket, int byteCount)

@@ -32,14 +32,17 @@ namespace RaltaLia.Net
 		{
 			get
 			{
-				IPEndPoint[] clients = new IPEndPoint[mClients.Count];
-
-				for (int i = 0; i < mClients.Count; i++)
+				lock (mClients)
 				{
-					clients[i] = (IPEndPoint)((Client)mClients[i]).Socket.RemoteEndPoint;
-				}
+					IPEndPoint[] clients = new IPEndPoint[mClients.Count];
 
-				return clients;
+					for (int i = 0; i < mClients.Count; i++)
+					{
+						clients[i] = (IPEndPoint)((Client)mClients[i]).Socket.RemoteEndPoint;
+					}
+
+					return clients;
+				}
 			}
 		}
 
@@ -50,13 +53,16 @@ namespace RaltaLia.Net
 
 		public void Send(IPEndPoint[] clients, byte[] message)
 		{
-			foreach (IPEndPoint ep in clients)
+			lock (mClients)
 			{
-				foreach (Client c in mClients)
+				foreach (IPEndPoint ep in clients)
 				{
-					if (c.Socket.RemoteEndPoint.Equals(ep))
-						c.Socket.BeginSendTo(message, 0, message.Length,
-											 SocketFlags.None, ep, new AsyncCallback(this.OnEndSend), c.Socket);
+					foreach (Client c in mClients)
+					{
+						if (c.Socket.RemoteEndPoint.Equals(ep))
+							c.Socket.BeginSendTo(message, 0, message.Length,
+												 SocketFlags.None, ep, new AsyncCallback(this.OnEndSend), c.Socket);
+					}
 				}
 			}
 		}
@@ -75,11 +81,15 @@ namespace RaltaLia.Net
 		public void Stop()
 		{
 			mbIsRunning = false;
-			foreach (Client c in mClients.ToArray())
+			lock (mClients)
 			{
-				c.Socket.Shutdown(SocketShutdown.Both);
+				foreach (Client c in mClients.ToArray())
+				{
+					try { c.Socket.Shutdown(SocketShutdown.Both); }
+					catch (SocketException) {}	// reset by the client, not yet removed
+				}
+				mClients.Clear();
 			}
-			mClients.Clear();
 			mSocket.Close();
 		}
 
@@ -97,8 +107,11 @@ namespace RaltaLia.Net
 			}
 			else
 			{
-				c.Socket.Close();
-				mClients.Remove(c);
+				lock (mClients)
+				{
+					c.Socket.Close();
+					mClients.Remove(c);
+				}
 			}
 		}
 
@@ -108,7 +121,8 @@ namespace RaltaLia.Net
 
 			if (mClients.Count < mMaxClients)
 			{
-				mClients.Add(c);
+				lock (mClients)
+					mClients.Add(c);
 				c.ReceiveCallback(this);
 				mConnectionRequestHandler(c.Socket);
 			}
@@ -133,7 +147,8 @@ namespace RaltaLia.Net
 		private void OnEndSend(IAsyncResult ar)
 		{
 			Socket socket = ar.AsyncState as Socket;
-			socket.EndSend(ar);
+			try { socket.EndSendTo(ar); }
+			catch (Exception e) { mErrorHandler(this, e); }	// reset by the client, or closed on its reset
 		}
 
 		#region Client Class
