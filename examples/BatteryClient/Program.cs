@@ -1,4 +1,4 @@
-// Example: a host's use of the battery module client BatteryComm (004). It finds the module by its
+// Example: a host's use of the battery module client BatteryComm. It finds the module by its
 // names (liionbattery.local, then liionbatteryusb.local), hands BatteryComm that address, reads the
 // values, settings and config, and sends a cell-control change, all on a WinForms UI thread.
 // Usage: BatteryClient.exe PORT   (the module, or stubs/BatteryModule, listening on that port)

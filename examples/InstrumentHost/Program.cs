@@ -1,5 +1,5 @@
 /*
- * Example: a host's part for an instrument plug-in (job P1). The host process serves an LVAppFactory
+ * Example: a host's part for an instrument plug-in. The host process serves an LVAppFactory
  * subclass over .NET remoting (TcpChannel on 127.0.0.1); its CreateInstance returns an
  * LVAppFormProxy over an OpcInstrumentModuleForm created on the host's UI thread. The client
  * process gets the proxy, shows the form, asks its table settings, posts an OPC update and prints

@@ -1,6 +1,6 @@
 /*
  * Stands in for the software update server that LVSoftwareUpdater.UpdateSoftware asks with
- * GET <base>?softwareName=N&softwareVersion=V and that answers with 005's ServerResponseData as
+ * GET <base>?softwareName=N&softwareVersion=V and that answers with RaltaLia.SoftwareUpdaterUtility's ServerResponseData as
  * JSON (enums as numbers, the System.Text.Json default). The answer is computed from an XML
  * catalog, read again at each request:
  *   <Catalog>
