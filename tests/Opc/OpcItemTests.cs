@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RaltaLia.Tests.Opc
 {
-	// O5, O6, O7: the OpcUtil items against the OPC server stand-in, the plain items, the settings path.
+	// The OpcUtil items against the OPC server stand-in, the plain items, the settings path.
 	public class OpcItemTests : IDisposable
 	{
 		const string Url = "opc.tcp://opcitems:62842/Advosol/uaPLUS";
