@@ -69,19 +69,19 @@ namespace OpcUtil
 		/// Copies all of the properties (type, config settings, variable address, 
 		/// current value, etc.) from one dataItemSwitch to another
 		/// </summary>
-		/// <param name="dataItemResetSwitch">The generic dataItemSwitch to change values 
+		/// <param name="dataItemButton">The generic dataItemSwitch to change values 
 		/// to match</param>
-		public override void CopyAllTo(DataItemGeneric dataItemResetSwitch)
+		public override void CopyAllTo(DataItemGeneric dataItemButton)
 		{
-			((DataItemButton)dataItemResetSwitch).Value = this.Value;
+			((DataItemButton)dataItemButton).Value = this.Value;
 		}
 
 		/// <summary>
 		/// A button copies no values to another
 		/// </summary>
-		/// <param name="dataItemResetSwitch">The generic dataItemSwitch that is left 
+		/// <param name="dataItemButton">The generic dataItemSwitch that is left 
 		/// unchanged</param>
-		public override void CopyValueTo(DataItemGeneric dataItemResetSwitch)
+		public override void CopyValueTo(DataItemGeneric dataItemButton)
 		{
 		}
 		#endregion
