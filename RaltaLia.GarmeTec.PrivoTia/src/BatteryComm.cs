@@ -112,21 +112,21 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			string result = "";
 			try
 			{
-				Task<string> task = Task<string>.Factory.StartNew(() =>
+				Task<string> networkTask = Task<string>.Factory.StartNew(() =>
 				{
 					return Dns.GetHostAddresses("liionbattery.local")[0].ToString();
 				});
-				Task<string> task2 = Task<string>.Factory.StartNew(() =>
+				Task<string> usbTask = Task<string>.Factory.StartNew(() =>
 				{
 					return Dns.GetHostAddresses("liionbatteryusb.local")[0].ToString();
 				});
-				if (Task.WaitAny(new Task[] { task }, 3000) == 0 && !task.IsFaulted)
+				if (Task.WaitAny(new Task[] { networkTask }, 3000) == 0 && !networkTask.IsFaulted)
 				{
-					result = task.Result;
+					result = networkTask.Result;
 				}
-				else if (task2.Wait(1000))
+				else if (usbTask.Wait(1000))
 				{
-					result = task2.Result;
+					result = usbTask.Result;
 				}
 			}
 			catch
@@ -183,8 +183,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		{
 			this.Connected = false;
 			this.DataReady = false;
-			HttpResponseMessage task = await this.masterModuleBatteryClient.GetAsync("/BatteryModule", default(CancellationToken));
-			string jsonResponse = await task.Content.ReadAsStringAsync();
+			HttpResponseMessage response = await this.masterModuleBatteryClient.GetAsync("/BatteryModule", default(CancellationToken));
+			string jsonResponse = await response.Content.ReadAsStringAsync();
 			this.ConvertData(jsonResponse);
 			this.DataReady = true;
 			this.Connected = true;
@@ -195,19 +195,19 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			this.TimeOut = false;
 			this.timeOut.Interval = 8000;
 			this.timeOut.Start();
-			HttpResponseMessage task = await this.masterModuleBatteryClient.GetAsync("/BatteryModule/Settings", default(CancellationToken));
+			HttpResponseMessage response = await this.masterModuleBatteryClient.GetAsync("/BatteryModule/Settings", default(CancellationToken));
 			this.timeOut.Stop();
 			if (!this.TimeOut)
 			{
 				string decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-				string jsonResponse = await task.Content.ReadAsStringAsync();
+				string jsonResponse = await response.Content.ReadAsStringAsync();
 				this.CellVoltage = Convert.ToSingle(this.GetFieldValue("batteryChargeCellVoltage", jsonResponse).Replace(".", decimalSeparator));
 				this.CellCurrent = Convert.ToSingle(this.GetFieldValue("batteryChargeCellCurrent", jsonResponse).Replace(".", decimalSeparator));
 				this.CutOffCurrent = Convert.ToSingle(this.GetFieldValue("batteryCutOffCellCurrent", jsonResponse).Replace(".", decimalSeparator));
 				this.CutOffVoltage = Convert.ToSingle(this.GetFieldValue("batteryCutOffCellVoltage", jsonResponse).Replace(".", decimalSeparator));
 				this.CellRatedCapacity = Convert.ToSingle(this.GetFieldValue("batteryCellRatedCapacity", jsonResponse).Replace(".", decimalSeparator));
-				task = await this.masterModuleBatteryClient.GetAsync("/BatteryModule", default(CancellationToken));
-				jsonResponse = await task.Content.ReadAsStringAsync();
+				response = await this.masterModuleBatteryClient.GetAsync("/BatteryModule", default(CancellationToken));
+				jsonResponse = await response.Content.ReadAsStringAsync();
 				this.BatteryType = Convert.ToInt32(this.GetFieldValue("batteryType", jsonResponse));
 				if (this.SettingsReadyEvent != null)
 				{
@@ -219,8 +219,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		private async Task GetAsyncConfig()
 		{
 			this.ConfigReady = false;
-			HttpResponseMessage task = await this.masterModuleBatteryClient.GetAsync("/BatteryModule/Config", default(CancellationToken));
-			string jsonResponse = await task.Content.ReadAsStringAsync();
+			HttpResponseMessage response = await this.masterModuleBatteryClient.GetAsync("/BatteryModule/Config", default(CancellationToken));
+			string jsonResponse = await response.Content.ReadAsStringAsync();
 			this.SerialNumber = this.GetFieldValue("serialNumber", jsonResponse);
 			this.SerialNumber = this.SerialNumber.Substring(1, this.SerialNumber.Length - 2);
 			this.BoardVersion = this.GetFieldValue("boardVersion", jsonResponse);
@@ -235,15 +235,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			this.TimeOut = false;
 			this.timeOut.Interval = 1000;
 			this.timeOut.Start();
-			HttpResponseMessage task = await this.masterModuleBatteryClient.GetAsync("/BatteryModule/CheckNetwork", default(CancellationToken));
+			HttpResponseMessage response = await this.masterModuleBatteryClient.GetAsync("/BatteryModule/CheckNetwork", default(CancellationToken));
 			this.timeOut.Stop();
 			if (!this.TimeOut)
 			{
-				string jsonResponse = await task.Content.ReadAsStringAsync();
+				string jsonResponse = await response.Content.ReadAsStringAsync();
 				jsonResponse = jsonResponse.Replace("\"", "");
-				this.ModuleHostName = this.GetFieldValue1("moduleHostName", jsonResponse);
-				string instructionDescription = "batteryNetworkList";
-				this.ModuleListName = this.GetFieldStringArray(instructionDescription, jsonResponse);
+				this.ModuleHostName = this.GetUnquotedFieldValue("moduleHostName", jsonResponse);
+				this.ModuleListName = this.GetFieldStringArray("batteryNetworkList", jsonResponse);
 			}
 		}
 
@@ -251,8 +250,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		{
 			StringContent message = new StringContent("");
 			message.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-			HttpResponseMessage task = await this.masterModuleBatteryClient.PostAsync(string.Format("/BatteryModule/CheckNetwork?code={0}", uiCheckNetworkPassword), message, default(CancellationToken));
-			await task.Content.ReadAsStringAsync();
+			HttpResponseMessage response = await this.masterModuleBatteryClient.PostAsync(string.Format("/BatteryModule/CheckNetwork?code={0}", uiCheckNetworkPassword), message, default(CancellationToken));
+			await response.Content.ReadAsStringAsync();
 		}
 
 		private void OnTimeOutTick(object sender, EventArgs e)
@@ -296,98 +295,98 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			this.Temperature = 0f;
 			for (int i = 0; i < 13; i++)
 			{
-				float num = Convert.ToSingle(this.TempValue[0][i]);
-				if (num > this.Temperature)
+				float cellTemperature = Convert.ToSingle(this.TempValue[0][i]);
+				if (cellTemperature > this.Temperature)
 				{
-					this.Temperature = num;
+					this.Temperature = cellTemperature;
 				}
 			}
 			this.Soc = Convert.ToSingle(this.GetFieldValue("stateOfCharge", jsonResponse), CultureInfo.InvariantCulture) * 100f;
-			int num2 = Convert.ToInt32(this.GetFieldValue("stateMachineState", jsonResponse));
-			this.Charging = (num2 == 5);
-			this.Discharging = (num2 == 4);
-			this.Standby = (num2 == 3);
-			this.Precharging = (num2 == 1);
-			this.Balancing = (num2 == 6);
-			this.Charged = (num2 == 8);
-			int num3 = Convert.ToInt32(this.GetFieldValue("faultFlag", jsonResponse));
-			this.Discharged = (num3 == 4);
-			this.Overcurrent = (num3 == 2);
-			this.Overheat = (num3 == 1);
-			this.Overvoltage = (num3 == 3);
+			int state = Convert.ToInt32(this.GetFieldValue("stateMachineState", jsonResponse));
+			this.Charging = (state == 5);
+			this.Discharging = (state == 4);
+			this.Standby = (state == 3);
+			this.Precharging = (state == 1);
+			this.Balancing = (state == 6);
+			this.Charged = (state == 8);
+			int faultFlag = Convert.ToInt32(this.GetFieldValue("faultFlag", jsonResponse));
+			this.Discharged = (faultFlag == 4);
+			this.Overcurrent = (faultFlag == 2);
+			this.Overheat = (faultFlag == 1);
+			this.Overvoltage = (faultFlag == 3);
 		}
 
 		private string[] GetFieldValue(string name, string json, int n)
 		{
-			string[] array = new string[n];
+			string[] values = new string[n];
 			int index = json.IndexOf(name) + name.Length + 3;
-			string text = json.Substring(index);
-			text = text.Substring(0, text.IndexOf("]"));
-			int num = 0;
-			while (num < n && text.Length != 0)
+			string list = json.Substring(index);
+			list = list.Substring(0, list.IndexOf("]"));
+			int i = 0;
+			while (i < n && list.Length != 0)
 			{
-				int num2 = text.IndexOf(",");
-				if (num2 != -1)
+				int comma = list.IndexOf(",");
+				if (comma != -1)
 				{
-					array[num] = (Convert.ToSingle(text.Substring(0, num2)) / 10000f).ToString("0.0000");
+					values[i] = (Convert.ToSingle(list.Substring(0, comma)) / 10000f).ToString("0.0000");
 				}
-				text = text.Substring(num2 + 1);
-				num++;
+				list = list.Substring(comma + 1);
+				i++;
 			}
-			return array;
+			return values;
 		}
 
 		private string[] GetFieldStringArray(string name, string json)
 		{
 			int index = json.IndexOf(name) + name.Length + 2;
-			string text = json.Substring(index);
-			text = text.Substring(0, text.IndexOf("]"));
-			int num = text.Length - text.Replace(",", "").Length + 1;
-			string[] array = new string[num];
-			int num2 = 0;
-			while (num2 < num)
+			string list = json.Substring(index);
+			list = list.Substring(0, list.IndexOf("]"));
+			int count = list.Length - list.Replace(",", "").Length + 1;
+			string[] values = new string[count];
+			int i = 0;
+			while (i < count)
 			{
-				int num3 = text.IndexOf(",");
-				if (num3 != -1)
+				int comma = list.IndexOf(",");
+				if (comma != -1)
 				{
-					array[num2] = text.Substring(0, num3);
+					values[i] = list.Substring(0, comma);
 				}
 				else
 				{
-					array[num2] = text;
+					values[i] = list;
 				}
-				text = text.Substring(num3 + 1);
-				num2++;
+				list = list.Substring(comma + 1);
+				i++;
 			}
-			return array;
+			return values;
 		}
 
 		private string GetFieldValue(string name, string json)
 		{
 			int index = json.IndexOf(name) + name.Length;
-			string text = json.Substring(index + 2);
-			int num = text.IndexOf(",");
+			string rest = json.Substring(index + 2);
+			int comma = rest.IndexOf(",");
 			string result = "";
-			if (num != -1)
+			if (comma != -1)
 			{
-				result = text.Substring(0, num);
+				result = rest.Substring(0, comma);
 			}
 			else
 			{
-				result = text.Substring(0, text.Length - 2);
+				result = rest.Substring(0, rest.Length - 2);
 			}
 			return result;
 		}
 
-		private string GetFieldValue1(string name, string json)
+		private string GetUnquotedFieldValue(string name, string json)
 		{
 			int index = json.IndexOf(name) + name.Length;
-			string text = json.Substring(index + 1);
-			int num = text.IndexOf(",");
+			string rest = json.Substring(index + 1);
+			int comma = rest.IndexOf(",");
 			string result = "";
-			if (num != -1)
+			if (comma != -1)
 			{
-				result = text.Substring(0, num);
+				result = rest.Substring(0, comma);
 			}
 			return result;
 		}

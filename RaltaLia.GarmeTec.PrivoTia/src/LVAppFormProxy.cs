@@ -32,16 +32,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
     /// </summary>
     public class LVAppFormProxy : MarshalByRefObject, IWindowsFormProxy, IEmsProxy, IDataInstrumentProxy, ISerializableProxy, IEmsOpcProxy
     {
-        public LVAppFormProxy(Form f)
+        public LVAppFormProxy(Form form)
         {
             // The form must not be null. The constructor subscribes to its Closing event
             // immediately, and every forwarding method dereferences this field.
-            mInstrumentMainForm = f;
-            f.Closing += new CancelEventHandler(f_Closing);
+            mInstrumentMainForm = form;
+            form.Closing += new CancelEventHandler(form_Closing);
             mInstrumentIsClosing = false;
         }
 
-        private void f_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void form_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Once the form starts closing this flag is never cleared again. It is protected so
             // that derived proxies can test it.
@@ -211,11 +211,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
             // to be overriden
             return null;
         }
-        public virtual void SetSettings(IEmsSerializable chopperDeserialize)
+        public virtual void SetSettings(IEmsSerializable settings)
         {
             // to be overriden
         }
-        public virtual void SetSettings(IEmsSerializable chopperDeserialize, string daiVersion)
+        public virtual void SetSettings(IEmsSerializable settings, string daiVersion)
         {
             // to be overriden
         }
@@ -373,7 +373,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             }
             else
             {
-                ((OpcInstrumentModuleForm)(object)mInstrumentMainForm).UpdateFromOpc(data);
+                ((OpcInstrumentModuleForm)mInstrumentMainForm).UpdateFromOpc(data);
             }
         }
 
@@ -497,7 +497,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         }
 
         public const float DEFAULT_SPEED = 0; // rpm
-        public const float DEFAULT_TORQUE = (float)0; // Nm
+        public const float DEFAULT_TORQUE = 0; // Nm
         public const StartStopStatus DEFAULT_OP_STATUS = StartStopStatus.Stop;
         /// <summary>
         /// By default the instrument starts in clockwise constant-speed prime mover mode.

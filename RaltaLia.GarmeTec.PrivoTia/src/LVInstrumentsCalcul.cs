@@ -268,11 +268,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double wr,wi,wpr,wpi,wtemp ,theta;
 
 
-			theta=3.14159265358979323846/((ulong) n>>1);
+			theta=3.14159265358979323846/(n>>1);
 			if (isign == 1) 
 			{
 				c2 = -0.5f;
-				four1(ref data,(ulong) n>>1,1);
+				four1(ref data,n>>1,1);
 			} 
 			else 
 			{
@@ -309,7 +309,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			{
 				data[1] = c1*((h1r=data[1])+data[2]);
 				data[2] = c1*(h1r-data[2]);
-				four1(ref data,(ulong) n>>1,-1);
+				four1(ref data,n>>1,-1);
 
 			}
 

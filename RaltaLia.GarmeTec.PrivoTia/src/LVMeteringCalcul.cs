@@ -190,7 +190,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             }
 
             // calculating Q, P or S for 3 phase calculations
-            result = CalculPQS(mode, tempE, tempI) * 1.73205081;
+            result = CalculPQS(mode, tempE, tempI) * BraviBexGlobal.RAD3;
 
             return result;
         }
@@ -219,7 +219,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             switch (units)
             {
                 case BraviBexGlobal.UnitsEnum.SI_PM_HP:
-                    result /= (745.7);
+                    result /= BraviBexGlobal.HP_FACT;
                     break;
                 case BraviBexGlobal.UnitsEnum.IMPERIAL_PM_W:
                     result /= 8.8507438600;
@@ -267,7 +267,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             dc_val2 = CalculEI(BraviBexGlobal.EIMode.DC, dataI);
             if (dc_val2 == 0) //Avoid zero division
             {
-                return 10000;
+                return BraviBexGlobal.RXZ_MAX;
             }
             result = Math.Abs(dc_val1 / dc_val2);
             return result;
@@ -879,21 +879,21 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     case BraviBexGlobal.RXZMode.R:
                         if (val_i == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         result1 = val_e / val_i * Math.Cos(delta_phase);
                         break;
                     case BraviBexGlobal.RXZMode.X:
                         if (val_i == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         result1 = val_e / val_i * Math.Sin(delta_phase);
                         break;
                     case BraviBexGlobal.RXZMode.Z:
                         if (val_i == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         result1 = val_e / val_i;
                         break;
@@ -912,7 +912,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                         result2 = (val_i * Math.Cos(delta_phase));
                         if (result2 == 0.0)
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         result1 = val_e / result2;
                         break;
@@ -920,14 +920,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
                         result2 = (val_i * Math.Sin(delta_phase));
                         if (result2 == 0.0)
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         result1 = val_e / result2;
                         break;
                     case BraviBexGlobal.RXZMode.Z:
                         if (val_i == 0.0) // Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         result1 = val_e / val_i;
                         break;
@@ -962,19 +962,19 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     case BraviBexGlobal.RXZMode.R:
                         if (val_i == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         return val_p / val_i / val_i;
                     case BraviBexGlobal.RXZMode.X:
                         if (val_i == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         return val_q / val_i / val_i;
                     case BraviBexGlobal.RXZMode.Z:
                         if (val_i == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         return val_e / val_i;
                 }
@@ -987,19 +987,19 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     case BraviBexGlobal.RXZMode.R:
                         if (val_p == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         return (val_e * val_e) / val_p;
                     case BraviBexGlobal.RXZMode.X:
                         if (val_q == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         return (val_e * val_e) / val_q;
                     case BraviBexGlobal.RXZMode.Z:
                         if (val_i == 0) //Avoid zero division
                         {
-                            return 10000;
+                            return BraviBexGlobal.RXZ_MAX;
                         }
                         return val_e / val_i;
                 }

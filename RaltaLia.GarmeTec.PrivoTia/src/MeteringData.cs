@@ -68,7 +68,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				switch (this.samplingWindow)
 				{
 					case SamplingWindow.Normal2Cycles:
-						this.nbrPoints = 256;
+						this.nbrPoints = NB_PTS_2_CYCLES;
 						break;
 					case SamplingWindow.Normal8Cycles:
 						this.nbrPoints = Utils.MAX_POINTS;
@@ -744,9 +744,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					sumP[meterIndex] = 0;
 					sumQ[meterIndex] = 0;
 					sumS[meterIndex] = 0;
-					this.SetMeterValue(meterIndex, (int)EMeteringMDM.P_Value, (double)0);
-					this.SetMeterValue(meterIndex, (int)EMeteringMDM.Q_Value, (double)0);
-					this.SetMeterValue(meterIndex, (int)EMeteringMDM.S_Value, (double)0);
+					this.SetMeterValue(meterIndex, (int)EMeteringMDM.P_Value, 0);
+					this.SetMeterValue(meterIndex, (int)EMeteringMDM.Q_Value, 0);
+					this.SetMeterValue(meterIndex, (int)EMeteringMDM.S_Value, 0);
 				}
 				else
 				{
@@ -766,21 +766,21 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						if (sumP[meterIndex] / nbIter[meterIndex] > this.GetMeterValue(meterIndex, (int)EMeteringMDM.P_Value))
 						{
 							dP_calc = sumP[meterIndex] / nbIter[meterIndex];
-							this.SetMeterValue(meterIndex, (int)EMeteringMDM.P_Value, (double)dP_calc);
+							this.SetMeterValue(meterIndex, (int)EMeteringMDM.P_Value, dP_calc);
 						}
 						sumQ[meterIndex] = (nbIter[meterIndex] - 1) * sumQ[meterIndex] / nbIter[meterIndex];
 						sumQ[meterIndex] += dQ;
 						if (sumQ[meterIndex] / nbIter[meterIndex] > this.GetMeterValue(meterIndex, (int)EMeteringMDM.Q_Value))
 						{
 							dQ_calc = sumQ[meterIndex] / nbIter[meterIndex];
-							this.SetMeterValue(meterIndex, (int)EMeteringMDM.Q_Value, (double)dQ_calc);
+							this.SetMeterValue(meterIndex, (int)EMeteringMDM.Q_Value, dQ_calc);
 						}
 						sumS[meterIndex] = (nbIter[meterIndex] - 1) * sumS[meterIndex] / nbIter[meterIndex];
 						sumS[meterIndex] += dS;
 						if (sumS[meterIndex] / nbIter[meterIndex] > this.GetMeterValue(meterIndex, (int)EMeteringMDM.S_Value))
 						{
 							dS_calc = sumS[meterIndex] / nbIter[meterIndex];
-							this.SetMeterValue(meterIndex, (int)EMeteringMDM.S_Value, (double)dS_calc);
+							this.SetMeterValue(meterIndex, (int)EMeteringMDM.S_Value, dS_calc);
 						}
 					}
 				}
@@ -788,9 +788,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			else
 			{
 				MeteringData.SetTimeReset(meterIndex, true);
-				this.SetMeterValue(meterIndex, (int)EMeteringMDM.P_Value, (double)0);
-				this.SetMeterValue(meterIndex, (int)EMeteringMDM.Q_Value, (double)0);
-				this.SetMeterValue(meterIndex, (int)EMeteringMDM.S_Value, (double)0);
+				this.SetMeterValue(meterIndex, (int)EMeteringMDM.P_Value, 0);
+				this.SetMeterValue(meterIndex, (int)EMeteringMDM.Q_Value, 0);
+				this.SetMeterValue(meterIndex, (int)EMeteringMDM.S_Value, 0);
 			}
 
 			if (mode == PQSMode.P)
@@ -833,7 +833,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
-								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet * HP_FACT; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -856,7 +856,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
-								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet * HP_FACT; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -880,7 +880,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
-								dRet = dRet * 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet * HP_FACT; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -916,7 +916,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
-								dRet = dRet / 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet / HP_FACT; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -940,7 +940,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
-								dRet = dRet / 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet / HP_FACT; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}
@@ -965,7 +965,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 							if ((units == (int)UnitsEnum.SI_PM_HP) || (units == (int)UnitsEnum.IMPERIAL))
 							{
-								dRet = dRet / 745.7; //Un cheval vapeur metrique = 735,499 watts
+								dRet = dRet / HP_FACT; //Un cheval vapeur metrique = 735,499 watts
 													 //Un cheval vapeur britannique = 745,7 watts
 							}
 						}

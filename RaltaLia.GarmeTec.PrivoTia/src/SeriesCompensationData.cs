@@ -34,11 +34,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
         {
             double result = 0;
 
-            LVSeriesCompensationCalcul obj = new LVSeriesCompensationCalcul(SamplingWindow);
+            LVSeriesCompensationCalcul calcul = new LVSeriesCompensationCalcul(SamplingWindow);
 
-            if (function == 5)
+            if (function == (int)BraviBexGlobal.PhaseShiftFunction.PSE1E3)
             {
-                result = obj.CalculPhase(E1, E3);
+                result = calcul.CalculPhase(E1, E3);
             }
             return result;
         }

@@ -1,5 +1,5 @@
 // Stand-in for the Li-ion battery module ("master module") that BatteryComm
-// (RaltaLia.GarmeTec.PrivoTia/src/PrivoTia.cs) talks to over HTTP. It listens on 127.0.0.1,
+// (RaltaLia.GarmeTec.PrivoTia/src/BatteryComm.cs) talks to over HTTP. It listens on 127.0.0.1,
 // keeps its own state (cells of up to 3 ICs, pack values, charge settings, config, clock,
 // network list), serves it in the compact JSON the client's parser reads, and takes the
 // client's POSTs: the cell control and temperature limits (SendState), the clock (SetDateTime)

@@ -8,7 +8,7 @@ namespace RaltaLia.Tests.PrivoTia
 	public class AppSettingsTests
 	{
 		[Fact]
-		public void P9_AppSettingsStringTableAndHelpers()
+		public void AppSettingsStringTableAndHelpers()
 		{
 			LVAppSettings settings = new LVAppSettings();
 			Assert.Equal("en", settings[LVAppSettings.Setting.Language].Value);

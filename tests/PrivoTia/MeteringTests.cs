@@ -52,7 +52,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P3_A100VoltSineOnE1ReadsItsRms()
+		public void A100VoltSineOnE1ReadsItsRms()
 		{
 			float[] frame = Frame();
 			Put(frame, Input.E1, 100);
@@ -99,7 +99,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P4_SignalMaths()
+		public void SignalMaths()
 		{
 			float[] e = new float[N], i = new float[N];
 			for (int k = 0; k < N; k++)
@@ -123,7 +123,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P5_MeterCatalogueClonesAndComputesTheCurrentFunction()
+		public void MeterCatalogueClonesAndComputesTheCurrentFunction()
 		{
 			LVMeterEmsFunction functions = new LVMeterEmsFunction { FunctionsType = MeterType.Voltage, SamplingWindow = SamplingWindow.Normal8Cycles };
 			functions.CurrentFunctionIndex = (int)VoltageFunction.E2;

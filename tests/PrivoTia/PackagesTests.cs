@@ -16,7 +16,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P7_A9063FeatureListDecodesToItsFunctions()
+		public void A9063FeatureListDecodesToItsFunctions()
 		{
 			Module9063Packages[] packages = Module9063Packages.GetPackages(new List<BraviBexFunctionality>
 			{
@@ -31,7 +31,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P7_A8960FeatureListDecodesToItsPacks()
+		public void A8960FeatureListDecodesToItsPacks()
 		{
 			Module8960Packages[] packages = Module8960Packages.GetPackages(new List<BraviBexFunctionality>
 			{

@@ -1,4 +1,4 @@
 namespace RaltaLia.AcqInterfaces
 {
-	// The acquisition interfaces' namespace (imported by PrivoTia.cs); no type of it is used here.
+	// The acquisition interfaces' namespace (imported by BatteryComm.cs); no type of it is used here.
 }
