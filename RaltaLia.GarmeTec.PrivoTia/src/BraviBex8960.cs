@@ -607,11 +607,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
             Engine,
             [Translation("RaltaLia.GarmeTec.PrivoTia.Resources.Translation.Strings", "TypeBicycle")]
             Bicycle,
-            FrictionBeltCompensation = (int)98 - 3,
-            FrictionCompensation = (int)98 - 2,
-            InertiaCalibration = (int)98 - 1,
-            TorqueCalibration = (int)98,
-            SpeedCalibration = (int)100
+            FrictionBeltCompensation = 98 - 3,
+            FrictionCompensation = 98 - 2,
+            InertiaCalibration = 98 - 1,
+            TorqueCalibration = 98,
+            SpeedCalibration = 100
         };
         public enum HostCommand
         {
