@@ -21,27 +21,27 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// </summary>
         public override double CalculateCurrentFunction(int meterIndex, LVAcqData data)
         {
-            MeteringData m = (MeteringData)data;
-            int f = CurrentFunctionIndex;
+            MeteringData metering = (MeteringData)data;
+            int function = CurrentFunctionIndex;
             int mode = CurrentModeIndex;
             int units = CurrentUnitIndex;
 
             switch (functionsType)
             {
-                case BraviBexGlobal.MeterType.Voltage: return m.CalculVoltage(f, mode);
-                case BraviBexGlobal.MeterType.Current: return m.CalculCurrent(f, mode);
-                case BraviBexGlobal.MeterType.Power: return m.CalculPower(f, mode, units, meterIndex, true, period);
-                case BraviBexGlobal.MeterType.Efficiency: return m.CalculEfficiency(f, mode, units);
-                case BraviBexGlobal.MeterType.Impedance: return m.CalculImpedance(f, mode);
-                case BraviBexGlobal.MeterType.PowerFactor: return m.CalculPowerFactor(f, (BraviBexGlobal.PFMode)mode);
-                case BraviBexGlobal.MeterType.Frequency: return m.CalculFrequency(f, mode, sampleFrequency);
-                case BraviBexGlobal.MeterType.Energy: return m.CalculEnergy(f, mode, meterIndex, true);
-                case BraviBexGlobal.MeterType.ReactivePowerIntegral: return m.CalculReactivePowerIntegral(f, mode, meterIndex, true);
-                case BraviBexGlobal.MeterType.Torque: return m.CalculTorque(f, (BraviBexGlobal.PmMode)mode, (BraviBexGlobal.UnitsEnum)units);
-                case BraviBexGlobal.MeterType.Speed: return m.CalculSpeed(f, mode);
-                case BraviBexGlobal.MeterType.Ratio: return m.CalculRatio(f, mode);
-                case BraviBexGlobal.MeterType.PhaseAngle: return m.CalculPhaseAngle(f, mode);
-                case BraviBexGlobal.MeterType.PhaseShift: return m.CalculPhaseShift(f, mode);
+                case BraviBexGlobal.MeterType.Voltage: return metering.CalculVoltage(function, mode);
+                case BraviBexGlobal.MeterType.Current: return metering.CalculCurrent(function, mode);
+                case BraviBexGlobal.MeterType.Power: return metering.CalculPower(function, mode, units, meterIndex, true, period);
+                case BraviBexGlobal.MeterType.Efficiency: return metering.CalculEfficiency(function, mode, units);
+                case BraviBexGlobal.MeterType.Impedance: return metering.CalculImpedance(function, mode);
+                case BraviBexGlobal.MeterType.PowerFactor: return metering.CalculPowerFactor(function, (BraviBexGlobal.PFMode)mode);
+                case BraviBexGlobal.MeterType.Frequency: return metering.CalculFrequency(function, mode, sampleFrequency);
+                case BraviBexGlobal.MeterType.Energy: return metering.CalculEnergy(function, mode, meterIndex, true);
+                case BraviBexGlobal.MeterType.ReactivePowerIntegral: return metering.CalculReactivePowerIntegral(function, mode, meterIndex, true);
+                case BraviBexGlobal.MeterType.Torque: return metering.CalculTorque(function, (BraviBexGlobal.PmMode)mode, (BraviBexGlobal.UnitsEnum)units);
+                case BraviBexGlobal.MeterType.Speed: return metering.CalculSpeed(function, mode);
+                case BraviBexGlobal.MeterType.Ratio: return metering.CalculRatio(function, mode);
+                case BraviBexGlobal.MeterType.PhaseAngle: return metering.CalculPhaseAngle(function, mode);
+                case BraviBexGlobal.MeterType.PhaseShift: return metering.CalculPhaseShift(function, mode);
                 default: return 0;
             }
         }

@@ -7,8 +7,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 {
     public class LVMeterEmsType : LVMeterType
     {
-        public LVMeterEmsType(string n, int i, LVMeterEmsFunction f)
-            : base(n, i, f)
+        public LVMeterEmsType(string name, int meterTypeID, LVMeterEmsFunction functions)
+            : base(name, meterTypeID, functions)
         {
         }
 

@@ -1169,56 +1169,56 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		public virtual double CalculFrequency(int function, int mode, float sampleFreq)
 		{
 			double dRet = 0;
-			double T = 1.0 / sampleFreq;
+			double acqPeriod = 1.0 / sampleFreq;
 
 			switch (function)
 			{
 				case (int)EMeteringFunction.E1:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.E1);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				case (int)EMeteringFunction.E2:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.E2);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				case (int)EMeteringFunction.E3:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.E3);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				case (int)EMeteringFunction.E4:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.E4);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				case (int)EMeteringFunction.I1:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.I1);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				case (int)EMeteringFunction.I2:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.I2);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				case (int)EMeteringFunction.I3:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.I3);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				case (int)EMeteringFunction.I4:
 					{
 						LVInstrumentsCalcul dataCalcul = new LVInstrumentsCalcul(this.I4);
-						dRet = dataCalcul.CalculFrequency(T);
+						dRet = dataCalcul.CalculFrequency(acqPeriod);
 					}
 					break;
 				default:
