@@ -394,11 +394,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     // Speed Determination
                     LVInstrumentsCalcul IC2 = new LVInstrumentsCalcul(dataN);
                     SetParameters(ref IC2, dataN);
-                    double resultpm = IC2.CalculDC();
+                    double speed = IC2.CalculDC();
 
                     // Torque Measurement
-                    sign = ((resultpm >= 0) ? 1 : -1); //+1 if speed is positive, -1 otherwise
-                    abs_val = Math.Abs(resultpm);
+                    sign = ((speed >= 0) ? 1 : -1); //+1 if speed is positive, -1 otherwise
+                    abs_val = Math.Abs(speed);
                     SetParameters(ref IC2, dataT);
                     IC2.Points = dataT;
                     val_torque = IC2.CalculDC();
