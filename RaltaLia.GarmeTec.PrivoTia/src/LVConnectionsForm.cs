@@ -77,22 +77,22 @@ namespace RaltaLia.GarmeTec.PrivoTia
         void OnMouseWheel(object sender, MouseEventArgs e)
         {
             int newLeft = pictureDiagram.Left;
-            int newWidth = pictureDiagram.Width;
+            int width = pictureDiagram.Width;
             int newTop = pictureDiagram.Top;
-            int newHeight = pictureDiagram.Height;
+            int height = pictureDiagram.Height;
 
             // Delta is added in pixels to both width and height. For example, a wheel notch of
             // +120 grows an 800 by 340 picture to 920 by 460, and a negative delta shrinks it.
-            int wTmp = pictureDiagram.Width + e.Delta;
-            int hTmp = pictureDiagram.Height + e.Delta;
+            int newWidth = pictureDiagram.Width + e.Delta;
+            int newHeight = pictureDiagram.Height + e.Delta;
 
             // Scales the cursor's offset from the picture edge so the point under the cursor stays
             // put. For example, with Left 0, Width 800, X 400 and new width 920, newLeft is 400 -
             // 460 = -60.
-            newLeft = e.X - (int)((e.X - newLeft) / (float)newWidth * wTmp);
-            newTop = e.Y - (int)((e.Y - newTop) / (float)newHeight * hTmp);
+            newLeft = e.X - (int)((e.X - newLeft) / (float)width * newWidth);
+            newTop = e.Y - (int)((e.Y - newTop) / (float)height * newHeight);
 
-            ValidateImagePosition(newLeft, newTop, wTmp, hTmp);
+            ValidateImagePosition(newLeft, newTop, newWidth, newHeight);
         }
 
         void OnMouseDown(object sender, MouseEventArgs e)
@@ -118,12 +118,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
             }
         }
 
-        private void ValidateImagePosition(int l, int t, int w2, int h2)
+        private void ValidateImagePosition(int left, int top, int width, int height)
         {
             double diagramWidth = 1545;
             double diagramHeight = 1355;
-            double w = pictureDiagram.Width;
-            double h = pictureDiagram.Height;
 
             // Compares the covered area's aspect ratio with the fixed 1545 by 1355 ratio (about
             // 1.14). For example, an 815 by 380 form gives 800/340, about 2.35, so reset is true
@@ -133,8 +131,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
             // If the proposed size would no longer fill the limiting dimension, the picture snaps
             // back to exactly fill the area at 0,0. This stops zooming out past fit.
-            if ((h2 < this.Height - MARGIN_BOTTOM && reset) 
-                || w2 < this.Width - MARGIN_RIGHT && !reset)
+            if ((height < this.Height - MARGIN_BOTTOM && reset) 
+                || width < this.Width - MARGIN_RIGHT && !reset)
             {
                 pictureDiagram.Height = this.Height - MARGIN_BOTTOM;
                 pictureDiagram.Top = 0;
@@ -143,38 +141,38 @@ namespace RaltaLia.GarmeTec.PrivoTia
             }
             else
             {
-                pictureDiagram.Height = h2;
+                pictureDiagram.Height = height;
                 
-                // Clamps the top so no gap shows above or below. For example, with h2 460 and a
+                // Clamps the top so no gap shows above or below. For example, with height 460 and a
                 // 340-pixel area, Top stays between -120 and 0.
-                if (t > 0)
+                if (top > 0)
                 {
                     pictureDiagram.Top = 0;
                 }
-                else if (t < (this.Height - MARGIN_BOTTOM - h2))
+                else if (top < (this.Height - MARGIN_BOTTOM - height))
                 {
-                    pictureDiagram.Top = this.Height - MARGIN_BOTTOM - h2;
+                    pictureDiagram.Top = this.Height - MARGIN_BOTTOM - height;
                 }
                 else
                 {
-                    pictureDiagram.Top = t;
+                    pictureDiagram.Top = top;
                 }
 
-                pictureDiagram.Width = w2;
+                pictureDiagram.Width = width;
 
-                // Clamps the left edge the same way as the top, between the area width minus w2
+                // Clamps the left edge the same way as the top, between the area width minus the width
                 // and 0.
-                if (l > 0)
+                if (left > 0)
                 {
                     pictureDiagram.Left = 0;
                 }
-                else if (l < this.Width - MARGIN_RIGHT - w2)
+                else if (left < this.Width - MARGIN_RIGHT - width)
                 {
-                    pictureDiagram.Left = this.Width - MARGIN_RIGHT - w2;
+                    pictureDiagram.Left = this.Width - MARGIN_RIGHT - width;
                 }
                 else
                 {
-                    pictureDiagram.Left = l;
+                    pictureDiagram.Left = left;
                 }
 
             }

@@ -23,37 +23,37 @@ namespace RaltaLia.GarmeTec.PrivoTia
                                         new int[] { 12, 13, 14, 15, 16, 17 } };
 
         /* width of layout in cols */
-        private int[] nbColsLayout = new int[4];
+        private int[] nbColsLayout = new int[BraviBexGlobal.NB_METERING_LAYOUT];
 
         /* height of layout in rows */
-        private int[] nbRowsLayout = new int[4];
+        private int[] nbRowsLayout = new int[BraviBexGlobal.NB_METERING_LAYOUT];
 
         /* index of meter to place at Row i, Col j */
-        private int[][][] meterPositionLayout = new int[4][][];
+        private int[][][] meterPositionLayout = new int[BraviBexGlobal.NB_METERING_LAYOUT][][];
         private int lastLayoutOK = 1;
 
         private BraviBexGlobal.SamplingWindow samplingWindow;
         private float fundFreq;
 
         /* index of meter in meters */
-        private int[] meterName = new int[18];
+        private int[] meterName = new int[BraviBexGlobal.NB_METERING_METER];
 
         /* position of meters including spacing */
-        private Point[] meterPosition = new Point[18];
-        private int[] meterType = new int[18];
-        private bool[] meterOn = new bool[18];
-        private float[] meterPeriod = new float[18];
-        private bool[] meterCenter0 = new bool[18];
-        private int[] meterFunctionIndex = new int[18];
-        private int[] meterFunctionID = new int[18];
-        private int[] meterModeIndex = new int[18];
-        private int[] meterUnitsIndex = new int[18];
+        private Point[] meterPosition = new Point[BraviBexGlobal.NB_METERING_METER];
+        private int[] meterType = new int[BraviBexGlobal.NB_METERING_METER];
+        private bool[] meterOn = new bool[BraviBexGlobal.NB_METERING_METER];
+        private float[] meterPeriod = new float[BraviBexGlobal.NB_METERING_METER];
+        private bool[] meterCenter0 = new bool[BraviBexGlobal.NB_METERING_METER];
+        private int[] meterFunctionIndex = new int[BraviBexGlobal.NB_METERING_METER];
+        private int[] meterFunctionID = new int[BraviBexGlobal.NB_METERING_METER];
+        private int[] meterModeIndex = new int[BraviBexGlobal.NB_METERING_METER];
+        private int[] meterUnitsIndex = new int[BraviBexGlobal.NB_METERING_METER];
         /* = BraviBexGlobal.FUNCTION_TYPE_UNDEFINED until a function or mode or sample
         window is selected */
-        private int[] meterFunctionType = new int[18];
+        private int[] meterFunctionType = new int[BraviBexGlobal.NB_METERING_METER];
 
         /* can be set by the remote control interface to replace the variable meter name string */
-        private String[] meterDescription = new String[18];
+        private String[] meterDescription = new String[BraviBexGlobal.NB_METERING_METER];
 
         private Point windowLocation = new Point(0, 0);
 
@@ -97,7 +97,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                 return false;
             }
 
-            for (int i = 0; i < 18; i++)
+            for (int i = 0; i < BraviBexGlobal.NB_METERING_METER; i++)
             {
                 if ((this.MeterName[i] != ((LVMeteringEmsSerializable)compare).MeterName[i]) ||
                     (this.MeterType[i] != ((LVMeteringEmsSerializable)compare).MeterType[i]) ||

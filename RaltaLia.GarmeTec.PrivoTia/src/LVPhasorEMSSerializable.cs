@@ -141,7 +141,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public float RefFreq
         {
-            get { return (float)refFreq; }
+            get { return refFreq; }
             set { refFreq = value; }
         }
 

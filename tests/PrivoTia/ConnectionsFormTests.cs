@@ -35,7 +35,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P8_WheelZoomsAboutTheCursorDragPansAndTheUsersCloseHides()
+		public void WheelZoomsAboutTheCursorDragPansAndTheUsersCloseHides()
 		{
 			using (UiThread ui = new UiThread())
 			{

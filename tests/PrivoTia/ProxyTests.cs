@@ -59,7 +59,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P1_HostDrivesTheFormThroughItsProxyOnTheUiThread()
+		public void HostDrivesTheFormThroughItsProxyOnTheUiThread()
 		{
 			using (UiThread ui = new UiThread())
 			{
@@ -88,7 +88,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P10_OpcEchoesAreIgnoredForThreeSecondsAfterALocalChange()
+		public void OpcEchoesAreIgnoredForThreeSecondsAfterALocalChange()
 		{
 			using (UiThread ui = new UiThread())
 			{

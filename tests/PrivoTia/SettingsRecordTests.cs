@@ -47,7 +47,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P2_EachSettingsRecordRoundTripsByValue()
+		public void EachSettingsRecordRoundTripsByValue()
 		{
 			Type[] records = typeof(LVAppFormProxy).Assembly.GetTypes()
 				.Where(t => typeof(IEmsSerializable).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract).ToArray();
@@ -82,7 +82,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P2_EqualsSeesEachChangedSetting()
+		public void EqualsSeesEachChangedSetting()
 		{
 			Type[] records = { typeof(LVGeneratorCtrlSerializable), typeof(LVHomeEnergySerializable), typeof(LVPmsmSerializable),
 				typeof(LVPwmRectifierSerializable), typeof(LVStatComSerializable), typeof(LVThyristorCtrlSerializable) };
@@ -102,7 +102,7 @@ namespace RaltaLia.Tests.PrivoTia
 		}
 
 		[Fact]
-		public void P2_ChopperRampsKeepTheirOwnValues()
+		public void ChopperRampsKeepTheirOwnValues()
 		{
 			LVChopperCtrlSerializable c = new LVChopperCtrlSerializable { AccRampChopper = 1, DecRampChopper = 2, AccRampChopper4Q = 3,
 				DecRampChopper4Q = 4, AccRampInverter = 5, DecRampInverter = 6, AccRampFeedback = 7, DecRampFeedback = 8 };
