@@ -50,9 +50,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			set { pictureDiagram.Image = value; }
 		}
 
-        public override void OnTranslate(object paramSender, EventArgs paramEvent)
+        public override void OnTranslate(object sender, EventArgs e)
         {
-            base.OnTranslate(paramSender, paramEvent);
+            base.OnTranslate(sender, e);
         }
         #endregion
 
