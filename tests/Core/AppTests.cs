@@ -9,7 +9,7 @@ namespace RaltaLia.Tests.Core
 	[Collection("Core")]
 	public class AppTests
 	{
-		[Fact] // C11
+		[Fact]
 		public void AppsAreRegisteredByTypeAndTheLanguageFileKeepsTheChoice()
 		{
 			using (var first = new DemoApp())

@@ -27,7 +27,7 @@ namespace RaltaLia.Tests.Core
 			return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ext);
 		}
 
-		[Fact] // C9
+		[Fact]
 		public void NewSaveAsCloseOpenRoundTripsTheDocumentWithItsEvents()
 		{
 			var m = new LVFileManager();
@@ -40,7 +40,7 @@ namespace RaltaLia.Tests.Core
 			int id = m.New(new Doc { Text = "hello" });
 			m.SaveAs(id, file);
 			Assert.Equal(Path.GetFileNameWithoutExtension(file), m.CurrentFile.Name);
-			Assert.False(m.CurrentFile.NeverBeenSaved); // G8
+			Assert.False(m.CurrentFile.NeverBeenSaved);
 			m.Close(id);
 			Assert.True(m.Empty);
 			int id2 = m.Open(file);
@@ -60,7 +60,7 @@ namespace RaltaLia.Tests.Core
 			Assert.Equal(-1, new LVFileManager().Open(file));
 		}
 
-		[Fact] // C10
+		[Fact]
 		public void RecentFilesAreKeptAcrossRunsNewestFirstWithoutVanishedFiles()
 		{
 			string store = Temp(".xml");

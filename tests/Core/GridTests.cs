@@ -65,7 +65,7 @@ namespace RaltaLia.Tests.Core
 			Assert.True(grid.PreFilterMessage(ref m));
 		}
 
-		[Fact] // C3
+		[Fact]
 		public void EachGridEditIsWrittenAndARefusedOneShowsTheErrorBox()
 		{
 			var s = new DemoSettings();
@@ -110,7 +110,7 @@ namespace RaltaLia.Tests.Core
 			Assert.False(Row(bag, "!_Gain").IsReadOnly);
 		}
 
-		[Fact] // C4
+		[Fact]
 		public void TextConvertersKeepTheNumberInTypedText()
 		{
 			Assert.Equal(12, new LVIntTypeConverter().ConvertFrom(null, null, "12,7abc"));
@@ -118,7 +118,7 @@ namespace RaltaLia.Tests.Core
 			Assert.Equal(0, new LVIntTypeConverter().ConvertFrom(null, null, "abc"));
 		}
 
-		[Fact] // C5
+		[Fact]
 		public void WheelNotchesStepTheSelectedRowAndWrapAtTheLimits()
 		{
 			var s = new DemoSettings();
@@ -159,7 +159,7 @@ namespace RaltaLia.Tests.Core
 			}
 		}
 
-		[Fact] // C6
+		[Fact]
 		public void DropDownEditorsWriteTheChosenValue()
 		{
 			var s = new DemoSettings();

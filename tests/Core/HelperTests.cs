@@ -7,7 +7,7 @@ namespace RaltaLia.Tests.Core
 	[Collection("Core")]
 	public class HelperTests
 	{
-		[Fact] // C16
+		[Fact]
 		public void PolynomialFitsThePointsAndMatrixSolvesTheSystem()
 		{
 			var p = new LVPolynomial(2);
@@ -38,7 +38,7 @@ namespace RaltaLia.Tests.Core
 			public int GetHashCode(double d) { return 0; }
 		}
 
-		[Fact] // C17
+		[Fact]
 		public void MfcStringsHexBinaryAndDynamicEnum()
 		{
 			var bytes = new MemoryStream();

@@ -25,7 +25,7 @@ namespace RaltaLia.Tests.Core
 			for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(50);
 		}
 
-		[Fact] // C14, C15
+		[Fact]
 		public void ServerAndClientExchangeDataBothWays()
 		{
 			int port = FreePort();

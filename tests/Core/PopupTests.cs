@@ -15,7 +15,7 @@ namespace RaltaLia.Tests.Core
 			public static LVMessageWindow Window { get { return mMessageWindow; } }
 		}
 
-		[Fact] // C12
+		[Fact]
 		public void SplashShowsItsTextsAndStaysTheMinimumTime()
 		{
 			LVSplasher.Show("Demo", "1.2", "Loading", "(c)", (System.Drawing.Image)null);
@@ -38,7 +38,7 @@ namespace RaltaLia.Tests.Core
 			return (T)Popper.Window.Invoke(f);
 		}
 
-		[Fact] // C13
+		[Fact]
 		public void MessageToolTipAndButtonPopUpsOpenAndClose()
 		{
 			LVMessagePopper.Show("Busy");

@@ -8,7 +8,7 @@ namespace RaltaLia.Tests.Core
 	[Collection("Core")]
 	public class SettingsTests
 	{
-		[Fact] // C1
+		[Fact]
 		public void ValidValueIsStoredAndAnnouncedAndFoundByIdCategoryAndName()
 		{
 			var s = new DemoSettings();
@@ -22,7 +22,7 @@ namespace RaltaLia.Tests.Core
 			Assert.Equal(7.5f, e2.Value);
 		}
 
-		[Fact] // C2
+		[Fact]
 		public void SavedSettingsLoadBackFromXml()
 		{
 			string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");

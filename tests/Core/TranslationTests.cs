@@ -24,7 +24,7 @@ namespace RaltaLia.Tests.Core
 			public override void Translate() { Translated++; }
 		}
 
-		[Fact] // C8
+		[Fact]
 		public void CoreTextsAndEnumTextsComeFromTheStringTableAndASwitchRetranslatesTheForms()
 		{
 			var core = typeof(LVSetting).Assembly;

@@ -7,7 +7,7 @@ namespace RaltaLia.Tests.Core
 	[Collection("Core")]
 	public class ValidatorTests
 	{
-		[Fact] // C7
+		[Fact]
 		public void ValidatorsAcceptGoodValuesAndRefuseBadOnesWithTheirText()
 		{
 			Assert.True(new LVDomainValidater(0, 10).Validate(10));

@@ -6,7 +6,7 @@ namespace RaltaLia.Tests.CoreFixes
 {
 	public class AppFixTests
 	{
-		[Fact] // G15
+		[Fact]
 		public void LanguageIsKeptWhenTheFileIsRebuilt()
 		{
 			string app = "CoreFixes" + Guid.NewGuid().ToString("N");

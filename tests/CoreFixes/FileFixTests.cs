@@ -38,7 +38,7 @@ namespace RaltaLia.Tests.CoreFixes
 			return Path.Combine(dir, name);
 		}
 
-		[Fact] // G6
+		[Fact]
 		public void PlainFileIsSavedAndOpened()
 		{
 			string path = TempFile("plain.doc");
@@ -47,7 +47,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(1, manager.Open(path));
 		}
 
-		[Fact] // issue 16, 1
+		[Fact]
 		public void OpenBuildsNoObjectOtherThanAFile()
 		{
 			string path = TempFile("note.doc");
@@ -57,7 +57,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(0, Note.Built);
 		}
 
-		[Fact] // issue 16, 24
+		[Fact]
 		public void SaveAllInExternModeWritesNoBinaryFile()
 		{
 			string path = TempFile("ext.doc");
@@ -68,7 +68,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.False(File.Exists(path));
 		}
 
-		[Fact] // G9
+		[Fact]
 		public void ImportAndOpenObsoleteFindInheritedReaders()
 		{
 			LVFileManager manager = new LVFileManager();
@@ -76,7 +76,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(1, manager.OpenObselete("old.doc", typeof(DerivedDocFile)));
 		}
 
-		[Fact] // G10
+		[Fact]
 		public void ExportWritesTheGivenFile()
 		{
 			LVFileManager manager = new LVFileManager();
@@ -87,7 +87,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Same(first, DocFile.Exported);
 		}
 
-		[Fact] // G10: the base default is found for a type that declares no writer
+		[Fact] // the base default is found for a type that declares no writer
 		public void ExportFallsBackToTheBaseWriter()
 		{
 			LVFileManager manager = new LVFileManager();
@@ -96,7 +96,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Single(shown);
 		}
 
-		[Fact] // G12
+		[Fact]
 		public void IndexerChecksTheGivenIndex()
 		{
 			LVFileManager manager = new LVFileManager();
@@ -104,14 +104,14 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Null(manager[-1]);
 		}
 
-		[Fact] // G24
+		[Fact]
 		public void FileNotFoundCaptionComesFromTheCoreTable()
 		{
 			var shown = Dialogs.CloseErrorBoxes(() => LVFileManager.IsFileExists(TempFile("none.doc"), true));
 			Assert.Equal(RaltaLia.Localization.LVLanguage.GetText("LKEY_1", typeof(LVFile).Assembly), shown[0]);
 		}
 
-		[Fact] // G25
+		[Fact]
 		public void IndexerReadsMembersByParamId()
 		{
 			Assert.NotNull(new LVFile()[(int)LVFile.ParamId.Name]);

@@ -22,7 +22,7 @@ namespace RaltaLia.Tests.CoreFixes
 			}
 		}
 
-		[Fact] // G14
+		[Fact]
 		public void PopUpShowsAtOnceAfterAnEarlyClosedTooltip()
 		{
 			LVMessagePopper.ShowToolTip("tip", 5000);
@@ -33,7 +33,7 @@ namespace RaltaLia.Tests.CoreFixes
 			LVMessagePopper.Close();
 		}
 
-		[Fact] // 22
+		[Fact]
 		public void SplashClosedBeforeItsWindowExistsCloses()
 		{
 			FieldInfo field = typeof(LVSplasher).GetField("mSplashScreen", BindingFlags.NonPublic | BindingFlags.Static);

@@ -9,7 +9,7 @@ namespace RaltaLia.Tests.CoreFixes
 	[Collection("Core")]
 	public class SettingsFixTests
 	{
-		[Fact] // G4
+		[Fact]
 		public void SettingIsReplacedByCategoryAndName()
 		{
 			LVSettings settings = new LVSettings();
@@ -20,7 +20,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Same(other, settings[7]);
 		}
 
-		[Fact] // G5
+		[Fact]
 		public void IndexSelectsTheElementsKey()
 		{
 			LVComboBoxSetting speed = new LVComboBoxSetting(10, 1, "Speed", "Motor", "", typeof(int),
@@ -30,7 +30,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(20, speed.Value);
 		}
 
-		[Fact] // issue 16, 23 and 29
+		[Fact]
 		public void GridTextSelectsItsKeyAndAnUnheldValueReadsNull()
 		{
 			LVComboBoxSetting speed = new LVComboBoxSetting(10, 1, "Speed", "Motor", "", typeof(int),
@@ -62,7 +62,7 @@ namespace RaltaLia.Tests.CoreFixes
 			return row.PropertyDescriptor.Converter.ConvertFrom(row, CultureInfo.CurrentCulture, text);
 		}
 
-		[Fact] // G13
+		[Fact]
 		public void UnparsableTextKeepsTheCurrentValue()
 		{
 			Assert.Equal(2.5f, Typed(new FloatRow { Level = 2.5f }, "-"));

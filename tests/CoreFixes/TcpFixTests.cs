@@ -19,7 +19,7 @@ namespace RaltaLia.Tests.CoreFixes
 			return s;
 		}
 
-		[Fact] // G17
+		[Fact]
 		public void ServerHandsTheReceivedLength()
 		{
 			int port = NetTests.FreePort();
@@ -35,7 +35,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Equal(5, count);
 		}
 
-		[Fact] // G16
+		[Fact]
 		public void StopEndsTheServerAndTheProcessLives()
 		{
 			int port = NetTests.FreePort();
@@ -52,7 +52,7 @@ namespace RaltaLia.Tests.CoreFixes
 			}
 		}
 
-		[Fact] // G18
+		[Fact]
 		public void ClientOverTheMaximumIsClosed()
 		{
 			int port = NetTests.FreePort();
@@ -69,17 +69,17 @@ namespace RaltaLia.Tests.CoreFixes
 			}
 		}
 
-		[Fact] // G19
+		[Fact]
 		public void RefusedConnectIsReported()
 		{
 			ManualResetEvent error = new ManualResetEvent(false);
 			LVTcpClient client = new LVTcpClient(64, (o, e) => {}, (o, e) => error.Set());
 			client.Connect("127.0.0.1", NetTests.FreePort());
 			Assert.True(error.WaitOne(3000));
-			Assert.Throws<ObjectDisposedException>(() => client.LocalEndPoint);	// 35: the socket is closed
+			Assert.Throws<ObjectDisposedException>(() => client.LocalEndPoint);	// the socket is closed
 		}
 
-		[Fact] // G20
+		[Fact]
 		public void RemoteCloseRaisesDisconnected()
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -95,7 +95,7 @@ namespace RaltaLia.Tests.CoreFixes
 			listener.Stop();
 		}
 
-		[Theory] // 37: the last chunk comes while the handler is busy; 38: that chunk fills the buffer
+		[Theory] // the last chunk comes while the handler is busy; "cdef" also fills the buffer
 		[InlineData("cd")]
 		[InlineData("cdef")]
 		public void DataReceivedWhileTheHandlerIsBusyIsHandedOn(string second)
@@ -120,7 +120,7 @@ namespace RaltaLia.Tests.CoreFixes
 			listener.Stop();
 		}
 
-		[Fact] // 25
+		[Fact]
 		public void ClientsComingAndGoingDuringSendsAreSafe()
 		{
 			int port = NetTests.FreePort();
@@ -141,7 +141,7 @@ namespace RaltaLia.Tests.CoreFixes
 			Assert.Null(error);
 		}
 
-		[Fact] // 5: a reset also ends a pending send
+		[Fact] // a reset also ends a pending send
 		public void ClientResetDuringASendIsReported()
 		{
 			int port = NetTests.FreePort();
