@@ -68,7 +68,7 @@ namespace RaltaLia
 					for (int i = 0; i < nchars; i++) 
 					{
 						// For example, bytes 41 00 give 0x41 + 0*256, which is 'A'.
-						sb.Append((char)(((int)buffer[i*2]) + (((int)buffer[i*2+1])*256))); // little-endian 16-bit character
+						sb.Append((char)(buffer[i*2] + buffer[i*2+1]*256)); // little-endian 16-bit character
 					}
 				}
 				
@@ -99,7 +99,7 @@ namespace RaltaLia
 				return uint.MaxValue;
   
 			if(nTmp == 0xffff)
-				return (uint)reader.ReadUInt32();
+				return reader.ReadUInt32();
   
 			return nTmp;
 		}

@@ -114,7 +114,7 @@ namespace RaltaLia
 			for(int i=0; i < mArray.Length-1; i++)
 			{
 				for (int j = 0; j < points.Count; j++)
-					mArray[i] += (double)(Math.Pow((double)points[j].X, power));
+					mArray[i] += Math.Pow(points[j].X, power);
 				power--;
 			}
 			mArray[mArray.Length-1] = points.Count;
@@ -129,7 +129,7 @@ namespace RaltaLia
 			for(int i=0; i < b.Length; i++)
 			{
 				for(int j=0; j < points.Count; j++)
-					b[i] += (double)((points[j].Y) * (Math.Pow((double)points[j].X, power)));
+					b[i] += points[j].Y * Math.Pow(points[j].X, power);
 				power--;
 			}
 
