@@ -57,12 +57,12 @@ namespace RaltaLia
         public static LVSettingElement[] ConvertEnumToElementArray(Type type)
 		{
 			Array array = Enum.GetValues(type);
-			LVSettingElement[] str = new LVSettingElement[array.Length];
+			LVSettingElement[] elements = new LVSettingElement[array.Length];
 			for(int i = 0; i < array.Length; i++)
 			{
-				str[i] = new LVSettingElement(array.GetValue(i), array.GetValue(i));
+				elements[i] = new LVSettingElement(array.GetValue(i), array.GetValue(i));
 			}
-            return str;
+            return elements;
 		}
 	}
 

@@ -29,12 +29,12 @@ namespace RaltaLia
 			this.mContext = context;
 			int itemIndex = 0, high = 0, low = 0;
 
-			bool BSearched = false;
-			while(!BSearched && itemIndex < ((PropertyBag)context.Instance).Properties.Count)
+			bool found = false;
+			while(!found && itemIndex < ((PropertyBag)context.Instance).Properties.Count)
 			{
 				if(context.PropertyDescriptor.Name == ((PropertyBag)context.Instance).Properties[itemIndex].Name)
 				{
-					BSearched = true;
+					found = true;
 					low = (int)((PropertyBag)context.Instance).Properties[itemIndex].Bottom;
 					high = (int)((PropertyBag)context.Instance).Properties[itemIndex].Up;
 					PropertyBag.PropertySpecDescriptor.ItemOfCurrentEditor = ((PropertyBag)context.Instance).Properties[itemIndex];
@@ -43,15 +43,15 @@ namespace RaltaLia
 				itemIndex++;
 			}
 
-			LVIntEditorControl mEditorControl = new LVIntEditorControl(System.Convert.ToInt32(context.PropertyDescriptor.GetValue(context.PropertyDescriptor).ToString()), low, high, 5, 1);
+			LVIntEditorControl editorControl = new LVIntEditorControl(System.Convert.ToInt32(context.PropertyDescriptor.GetValue(context.PropertyDescriptor).ToString()), low, high, 5, 1);
   
-			mEditorControl.ValueChanged += new System.EventHandler(mEditorControl_ValueChanged);
-			editorService.DropDownControl(mEditorControl);
+			editorControl.ValueChanged += new System.EventHandler(editorControl_ValueChanged);
+			editorService.DropDownControl(editorControl);
 
-			return System.Convert.ToInt32(mEditorControl.Value);
+			return editorControl.Value;
 		}
 
-		private void mEditorControl_ValueChanged(object sender, System.EventArgs e)
+		private void editorControl_ValueChanged(object sender, System.EventArgs e)
 		{
       this.mContext.PropertyDescriptor.SetValue(this.mContext.PropertyDescriptor, ((LVIntEditorControl)sender).Value);
       PropertyBag.PropertySpecDescriptor.ItemOfCurrentEditor = ((PropertyBag)mContext.Instance).Properties[mIndex];

@@ -30,10 +30,10 @@ namespace RaltaLia
 				// to 12. The fraction is dropped, not rounded.
 				string s = StringAjusteToInt((string)value);
 
-				int temp = 0;
+				int result = 0;
 				try
 				{
-					temp = int.Parse(s);
+					result = int.Parse(s);
 				}
 				catch
 				{
@@ -41,7 +41,7 @@ namespace RaltaLia
 					// mainly when the digits overflow an int. The current value is read through the
 					// context's property descriptor, so the context must be non-null and the
 					// property hold an int.
-					temp = (int)context.PropertyDescriptor.GetValue(context.Instance);
+					result = (int)context.PropertyDescriptor.GetValue(context.Instance);
 
 					// The box is recreated only after it has been disposed and is shown only when
 					// hidden, so repeated bad input does not open several windows.
@@ -53,7 +53,7 @@ namespace RaltaLia
 						lvmb.Show();
 					}
 				}
-				return temp;
+				return result;
 			}
 			else
 				return base.ConvertFrom (context, info, value);

@@ -27,14 +27,14 @@ namespace RaltaLia
 		/// <returns>True if the number is a power of two else false.</returns>
 		public bool Validate(object val)
 		{
-			bool temp = false;
+			bool isPowerOfTwo = false;
 
 			// n-1 flips the lowest set bit and the bits below it. For example, 8 & 7 = 0 gives
 			// true, and 6 & 5 = 4 gives false. 0 & -1 is also 0, so zero is excluded first.
 			if(mNumberToCheckFor > 0 && ((mNumberToCheckFor & (mNumberToCheckFor - 1)) == 0))
-				temp = true;
+				isPowerOfTwo = true;
 
-			return temp;
+			return isPowerOfTwo;
 		}
 	}
 }

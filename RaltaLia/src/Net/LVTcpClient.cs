@@ -21,7 +21,7 @@ namespace RaltaLia.Net
 		private byte[][] mReceiveBuffer;
 		private LVTcpClientArgs[] mArgs;
 
-		private int mcbu;
+		private int mCurrentBuffer;
 		private int mc_cw_offset;		// current buffer write offset
 
 		// Prevents LVTcpClient from invoking asynchronous handlers concurrently
@@ -119,7 +119,7 @@ namespace RaltaLia.Net
 
 				if (bytecount > 0)
 				{
-					mArgs[mcbu].ByteCount += bytecount;
+					mArgs[mCurrentBuffer].ByteCount += bytecount;
 
 					lock (this)
 					{
@@ -206,8 +206,8 @@ namespace RaltaLia.Net
 				mc_cw_offset += byteCount;
 
 				AsyncCallback cb = new AsyncCallback(this.OnReceiveData);
-				socket.BeginReceive( mReceiveBuffer[mcbu], mc_cw_offset, 
-									 mReceiveBuffer[mcbu].Length - mc_cw_offset,
+				socket.BeginReceive( mReceiveBuffer[mCurrentBuffer], mc_cw_offset, 
+									 mReceiveBuffer[mCurrentBuffer].Length - mc_cw_offset,
 									 SocketFlags.None, cb, socket);
 			}
 			catch (Exception e) { mErrorHandler(this, e); }
@@ -215,12 +215,12 @@ namespace RaltaLia.Net
 
 		private int SwapBuffers()
 		{
-			int tmp = mcbu;
-			mcbu = Convert.ToInt32(!Convert.ToBoolean(mcbu));
+			int previous = mCurrentBuffer;
+			mCurrentBuffer = Convert.ToInt32(!Convert.ToBoolean(mCurrentBuffer));
 
-			mArgs[mcbu].ByteCount = 0;
+			mArgs[mCurrentBuffer].ByteCount = 0;
 			mc_cw_offset = 0;
-			return tmp;
+			return previous;
 		}
 	}
 }
