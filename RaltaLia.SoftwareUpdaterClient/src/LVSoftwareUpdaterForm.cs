@@ -193,7 +193,7 @@ namespace RaltaLia.SoftwareUpdaterClient
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void button1_Click(object sender, EventArgs e)
+		private void buttonOK_Click(object sender, EventArgs e)
 		{
 			// Closing raises FormClosing, which sets the DialogResult.
 			this.Close();
@@ -267,7 +267,7 @@ namespace RaltaLia.SoftwareUpdaterClient
 			resources.ApplyResources(this.buttonOK, "buttonOK");
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.UseVisualStyleBackColor = true;
-			this.buttonOK.Click += new System.EventHandler(this.button1_Click);
+			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
 			// checkBoxNotify
 			// 
@@ -286,7 +286,7 @@ namespace RaltaLia.SoftwareUpdaterClient
 			this.linkLabelUpdater.Name = "linkLabelUpdater";
 			this.linkLabelUpdater.TabStop = true;
 			this.linkLabelUpdater.UseCompatibleTextRendering = true;
-			this.linkLabelUpdater.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.linkLabelUpdater.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelUpdater_LinkClicked);
 			// 
 			// LVSoftwareUpdaterForm
 			// 
@@ -311,7 +311,7 @@ namespace RaltaLia.SoftwareUpdaterClient
 		#endregion
 
 		#region Private Event
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void linkLabelUpdater_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			// Uses the address given to the constructor. An empty or invalid address makes
 			// OpenBrowser do nothing.
