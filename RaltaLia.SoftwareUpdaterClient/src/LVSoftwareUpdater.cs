@@ -166,17 +166,17 @@ namespace RaltaLia.SoftwareUpdaterClient
                     Application.EnableVisualStyles();
                     // This form is never shown. If neither branch below shows a dialog, its
                     // DialogResult stays None, and the else branch removes the name.
-                    LVSoftwareUpdaterForm client = new LVSoftwareUpdaterForm();
+                    LVSoftwareUpdaterForm updaterForm = new LVSoftwareUpdaterForm();
                     // Display a message to the user only if there is an update
                     if (serverResponse.answer == AnswerId.UpdateAvailable)
                     {
                         // In the non-forced path the name was not in the list, so the checkbox
                         // starts unchecked here. It starts checked only under forceNotify.
-                        client = new LVSoftwareUpdaterForm(serverResponse.downloadLink, documentXml.Data.Contains(staticSoftwareName));
+                        updaterForm = new LVSoftwareUpdaterForm(serverResponse.downloadLink, documentXml.Data.Contains(staticSoftwareName));
                         // Set before ShowDialog blocks this thread, so the caller's polling loop
                         // sees it in time.
                         updaterFormisVisible = true;
-                        client.ShowDialog();
+                        updaterForm.ShowDialog();
                     }
 
                     // Display a message at all time if forceNotify is true
@@ -184,19 +184,19 @@ namespace RaltaLia.SoftwareUpdaterClient
                     {
                         // The link is empty, and SetFormTitleAndLabel hides it for the error and
                         // no-update answers.
-                        client = new LVSoftwareUpdaterForm("", documentXml.Data.Contains(staticSoftwareName));
+                        updaterForm = new LVSoftwareUpdaterForm("", documentXml.Data.Contains(staticSoftwareName));
                         // Must run after the constructor, because it replaces the texts that
                         // InitializeComponent loaded.
-                        client.SetFormTitleAndLabel(serverResponse.answer);
+                        updaterForm.SetFormTitleAndLabel(serverResponse.answer);
                         updaterFormisVisible = true;
-                        client.ShowDialog();
+                        updaterForm.ShowDialog();
                     }
                     
 
                     // If user checked the box to prevent further notification the dialog result should be Ignore and the software will be added to 
                     // the document XML
                     // Otherwise the result is DialogResult.Ok and the software name will be removed from the document XML if it was previously added
-                    if (client.DialogResult == DialogResult.Ignore)
+                    if (updaterForm.DialogResult == DialogResult.Ignore)
                     {
                         // Add ignores a name already in the list, so repeated Ignore results do
                         // not grow the file.
