@@ -118,7 +118,7 @@ namespace OpcUtil.GarmeTec
         /// </summary>
         public override IDataInstrument ConvertOpcToData()
         {
-            return (DataInstAnalogOutput)this;
+            return this;
         }
 
           /// <summary>

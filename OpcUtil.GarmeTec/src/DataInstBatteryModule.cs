@@ -117,7 +117,7 @@ namespace OpcUtil.GarmeTec
         /// </summary>
         public override IDataInstrument ConvertOpcToData()
         {
-            return (DataInstBatteryModule)this;
+            return this;
         }
 
           /// <summary>

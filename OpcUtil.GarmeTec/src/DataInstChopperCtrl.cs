@@ -167,7 +167,7 @@ namespace OpcUtil.GarmeTec
         /// </summary>
         public override IDataInstrument ConvertOpcToData()
         {
-            return (DataInstChopperCtrl)this;
+            return this;
         }
 
           /// <summary>

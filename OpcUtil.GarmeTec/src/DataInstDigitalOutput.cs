@@ -67,7 +67,7 @@ namespace OpcUtil.GarmeTec
         /// </summary>
         public override IDataInstrument ConvertOpcToData()
         {
-            return (DataInstDigitalOutput)this;
+            return this;
         }
 
         /// <summary>

@@ -287,7 +287,7 @@ namespace OpcUtil.GarmeTec
         /// </summary>
         public override IDataInstrument ConvertOpcToData()
         {
-            return (DataInstDigitalOutputModule)this;
+            return this;
         }
 
           /// <summary>

@@ -186,7 +186,7 @@ namespace OpcUtil.GarmeTec
         /// </summary>
         public override IDataInstrument ConvertOpcToData()
         {
-            return (DataInstDynamometer)this;
+            return this;
         }
 
         /// <summary>

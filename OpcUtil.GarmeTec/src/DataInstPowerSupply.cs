@@ -148,7 +148,7 @@ namespace OpcUtil.GarmeTec
         /// </summary>
         public override IDataInstrument ConvertOpcToData()
         {
-            return (DataInstPowerSupply)this;
+            return this;
         }
 
           /// <summary>
