@@ -85,9 +85,9 @@ namespace OpcUtil.GarmeTec
        
             nRefLimitedMeter = new OpcItemMeter(session, NODE_NREFLIMITED_METER_VALUE, NODE_NREFLIMITED_METER_UNITS);
   
-            iRefMeter = new OpcItemMeter(session, NODE_IREF_METER_VALUE, "ns=2;s=Chopper_IRef_Units");
+            iRefMeter = new OpcItemMeter(session, NODE_IREF_METER_VALUE, NODE_IREF_METER_UNITS);
 
-            iRefLimitedMeter = new OpcItemMeter(session, NODE_IREFLIMITED_METER_VALUE, "ns=2;s=Chopper_IRef_Units");
+            iRefLimitedMeter = new OpcItemMeter(session, NODE_IREFLIMITED_METER_VALUE, NODE_IREFLIMITED_METER_UNITS);
 
             startStopToggle = new OpcItemSwitch(session, NODE_STARTED_VALUE);
 

@@ -40,8 +40,8 @@ namespace OpcUtil.GarmeTec {
 			this.command1Knob=new OpcItemKnob(session, NODE_COMMAND1_KNOB_VALUE, NODE_COMMAND1_KNOB_UNITS, NODE_COMMAND1_KNOB_MIN, NODE_COMMAND1_KNOB_MAX);
 			this.command2Knob=new OpcItemKnob(session, NODE_COMMAND2_KNOB_VALUE, NODE_COMMAND2_KNOB_UNITS, NODE_COMMAND2_KNOB_MIN, NODE_COMMAND2_KNOB_MAX);
 			this.firingAngleKnob=new OpcItemKnob(session, NODE_FIRING_ANGLE_KNOB_VALUE, NODE_FIRING_ANGLE_KNOB_UNITS, NODE_FIRING_ANGLE_KNOB_MIN, NODE_FIRING_ANGLE_KNOB_MAX);
-			this.alpha1Meter=new OpcItemMeter(session, NODE_ALPHA1_METER_VALUE, "ns=2;s=Hvdc_Alpha2_Units");
-			this.alpha2Meter=new OpcItemMeter(session, NODE_ALPHA2_METER_VALUE, "ns=2;s=Hvdc_Alpha2_Units");
+			this.alpha1Meter=new OpcItemMeter(session, NODE_ALPHA1_METER_VALUE, NODE_ALPHA1_METER_UNITS);
+			this.alpha2Meter=new OpcItemMeter(session, NODE_ALPHA2_METER_VALUE, NODE_ALPHA2_METER_UNITS);
 			this.startStopSwitch=new OpcItemSwitch(session, NODE_STARTED_VALUE);
 
 			this.AddControlToList();
