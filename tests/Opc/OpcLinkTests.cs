@@ -29,7 +29,7 @@ namespace RaltaLia.Tests.Opc
 		}
 	}
 
-	// O1-O4 and the copy rules of instrument data.
+	// Connection, host pushes, SCADA events and writes, snapshots, and the copy rules of instrument data.
 	public class OpcLinkTests : IClassFixture<OpcLinkFixture>
 	{
 		readonly OpcServerObrora obrora;
