@@ -12,6 +12,7 @@ namespace RaltaLia.Tests.PrivoTia
 		public readonly Control Control;
 		public int ThreadId;
 		private readonly Thread thread;
+		private readonly ManualResetEvent stop = new ManualResetEvent(false);
 
 		public UiThread()
 		{
@@ -23,7 +24,12 @@ namespace RaltaLia.Tests.PrivoTia
 				IntPtr handle = created.Handle;
 				ThreadId = Thread.CurrentThread.ManagedThreadId;
 				ready.Set();
-				Application.Run();
+				// Mono's Application.ExitThread ends only the first UI thread of a process, and a UI thread
+				// left running reads the X events of the next test's windows: this loop ends on Dispose.
+				while (!stop.WaitOne(10))
+				{
+					Application.DoEvents();
+				}
 			});
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.IsBackground = true;
@@ -39,7 +45,7 @@ namespace RaltaLia.Tests.PrivoTia
 
 		public void Dispose()
 		{
-			Control.BeginInvoke(new Action(Application.ExitThread));
+			stop.Set();
 			thread.Join(5000);
 		}
 	}
